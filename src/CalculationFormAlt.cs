@@ -1,0 +1,74 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace ObveVel
+{
+    public partial class CalculationFormAlt : Office2007Form
+    {
+        public static string id;
+        public CalculationFormAlt()
+        {
+            InitializeComponent();
+        }
+
+        private void frmkshfhsab2_Load(object sender, EventArgs e)
+        {
+            Program.lc.DataTable1.Clear();
+            String str = "select* from  doctor order by num asc ";
+            Program.lc.ExecuteQueryByDataAdapter(str, Program.lc.DataAdapter1);
+
+            Program.lc.DataAdapter1.Fill(Program.lc.DataTable1);
+
+            comboBox4.ValueMember = "num";
+
+            comboBox4.DisplayMember = "nam";
+            comboBox4.DataSource = Program.lc.DataTable1;
+        }
+
+        private void buttonX1_Click(object sender, EventArgs e)
+        {
+
+            if (comboBox4.Tag == null )
+                return;
+
+            for (int i = 0; i < dv.Rows.Count - 2; i++)
+            {
+
+
+
+
+
+                DataRow dr = Program.lc.Dataset1.Tables["hesaapday2"].NewRow();
+
+                dr[0] = dv.Rows[i].Cells[6].Value.ToString();
+                dr[1] = dv.Rows[i].Cells[0].Value.ToString();
+                dr[2] = dv.Rows[i].Cells[2].Value.ToString();
+                dr[3] = dv.Rows[i].Cells[3].Value.ToString();
+                dr[4] = dv.Rows[i].Cells[5].Value.ToString();
+
+
+                Program.lc.Dataset1.Tables["hesaapday2"].Rows.Add(dr);
+            }
+
+
+            Program.lc.AdapterUpdateBySQLScope("SELECT * from hesaapday2", Program.ConSTR, Program.lc.DataAdapter2, Program.lc.Dataset1, Program.lc.Dataset1.Tables["hesaapday2"]);
+
+
+            this.Close();
+        }
+
+        private void dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+
+
+
+        }
+
+        private void panelEx1_Click(object sender, EventArgs e)
+        {
+
+        }
+    }
+}

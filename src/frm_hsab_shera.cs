@@ -1,0 +1,63 @@
+using System;
+using System.Windows.Forms;
+using ObveVel.Models;
+
+namespace ObveVel
+{
+    public partial class frm_hsab_shera : Form
+    {
+        public frm_hsab_shera()
+        {
+            InitializeComponent();
+        }
+
+        private void frm_hsab_shera_Load(object sender, EventArgs e)
+        {
+            DB.bindPatient_ComboTB1("select concat(id,'-',name)  from patient", ref mplg);
+            DB.bindPatient_ComboTB1("select concat(id,'-',name)  from dr where ty=1", ref srf);
+        }
+
+        private void buttonX3_Click(object sender, EventArgs e)
+        {
+            Drawing ds =new Drawing();
+            int id =Convert.ToInt32(DBProcess.NewId("st_Shera"));
+            ds.st_Shera.Addst_SheraRow(id,float.Parse(a1.Text),int.Parse(mplg.Text.Split('-')[0]), int.Parse(srf.Text.Split('-')[0]),
+                float.Parse(txt1.Text), float.Parse(txt2.Text),int.Parse(Session.UserID),dat.Text);
+            DBProcess.SaveToDataBase(ds, State.New);
+            this.Close();
+        }
+
+        private void txt1_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if ((!string.IsNullOrEmpty(a1.Text)) && (!string.IsNullOrEmpty(a2.Text)))
+                {
+
+                    txt1.Text = (movi.str.ToInt(a1.Text.Replace(",", "")) - movi.str.ToInt(a2.Text.Replace(",", ""))).ToString();
+                    txt2.Text = (movi.str.ToInt(a1.Text.Replace(",", "")) - movi.str.ToInt(a2.Text.Replace(",", ""))).ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                Session.ErrorLogging(ex, "TextChanged");
+            }
+        }
+
+        private void txt2_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if ((!string.IsNullOrEmpty(a1.Text)) && (!string.IsNullOrEmpty(a2.Text)))
+                {
+                    txt1.Text = (movi.str.ToInt(a1.Text.Replace(",", "")) - movi.str.ToInt(a2.Text.Replace(",", ""))).ToString();
+                    txt2.Text = (movi.str.ToInt(a1.Text.Replace(",", "")) - movi.str.ToInt(a2.Text.Replace(",", ""))).ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                Session.ErrorLogging(ex, "TextChanged");
+            }
+        }
+    }
+}
