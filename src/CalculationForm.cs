@@ -78,5 +78,13 @@ namespace ObveVel
         {
 
         }
+
+        /// <summary>
+        /// A choice made by the user opens the save gate of buttonX1.
+        /// </summary>
+        private void combo_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            ((ComboBox)sender).Tag = ((ComboBox)sender).SelectedValue;
+        }
     }
 }

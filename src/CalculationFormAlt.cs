@@ -33,7 +33,7 @@ namespace ObveVel
             if (comboBox4.Tag == null )
                 return;
 
-            for (int i = 0; i < dv.Rows.Count - 2; i++)
+            for (int i = 0; i < dv.Rows.Count - 1; i++)
             {
 
 
@@ -69,6 +69,14 @@ namespace ObveVel
         private void panelEx1_Click(object sender, EventArgs e)
         {
 
+        }
+
+        /// <summary>
+        /// A choice made by the user opens the save gate of buttonX1.
+        /// </summary>
+        private void combo_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            ((ComboBox)sender).Tag = ((ComboBox)sender).SelectedValue;
         }
     }
 }

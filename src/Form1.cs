@@ -10,9 +10,6 @@ using System.Security.AccessControl;
 using System.Windows.Forms;
 using ObveVel.Models;
 using ObveVel.IO;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.ReportSource;
-using CrystalDecisions.Windows.Forms;
 using RestSharp;
 using Microsoft.Win32;
 using static System.Environment;
@@ -120,6 +117,8 @@ namespace ObveVel
         private ToolStripMenuItem تقريرحسبالحالةToolStripMenuItem;
         private ToolStripMenuItem بياناتالاصنافToolStripMenuItem;
         private ToolStripStatusLabel lblUser;
+        private ToolStripMenuItem العملاتToolStripMenuItem;
+        private ToolStripMenuItem المرتباتToolStripMenuItem;
 
         #endregion Variables
 
@@ -196,11 +195,34 @@ namespace ObveVel
             this.بياناتالاصنافToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.server = new System.Windows.Forms.ToolStripMenuItem();
             this.خروجToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.انواعالتركيباتToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.جردالمخزنToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.كشفحسابمريضToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حركةالخزنةToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.سحبمنالخزنةToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.بياناتالمرضىToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.العملاتToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.المرتباتToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            // fillStatusBar disables these four; their screens are not part of the program, so they
+            // sit in no menu.
+            this.الاصنافالناقصةToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.اضافةجديدToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.اضافةجديدToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.استهلاكفترةToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.lblVer = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblServer = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblDB = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblUser = new System.Windows.Forms.ToolStripStatusLabel();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
             this.SuspendLayout();
             // 
@@ -271,7 +293,9 @@ namespace ObveVel
             // 
             this.البياناتToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.data1,
-            this.data2});
+            this.data2,
+            this.بياناتالمرضىToolStripMenuItem,
+            this.انواعالتركيباتToolStripMenuItem});
             this.البياناتToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("البياناتToolStripMenuItem.Image")));
             this.البياناتToolStripMenuItem.Name = "البياناتToolStripMenuItem";
             this.البياناتToolStripMenuItem.Size = new System.Drawing.Size(87, 36);
@@ -294,6 +318,20 @@ namespace ObveVel
             this.data2.Text = "للكتابه او الاستعلام عن زيارة معينة اضغط هنا أولا";
             this.data2.Click += new System.EventHandler(this.data2_Click);
             // 
+            // بياناتالمرضىToolStripMenuItem
+            // 
+            this.بياناتالمرضىToolStripMenuItem.Name = "بياناتالمرضىToolStripMenuItem";
+            this.بياناتالمرضىToolStripMenuItem.Size = new System.Drawing.Size(451, 32);
+            this.بياناتالمرضىToolStripMenuItem.Text = "بيانات المرضى";
+            this.بياناتالمرضىToolStripMenuItem.Click += new System.EventHandler(this.بياناتالمرضىToolStripMenuItem_Click);
+            // 
+            // انواعالتركيباتToolStripMenuItem
+            // 
+            this.انواعالتركيباتToolStripMenuItem.Name = "انواعالتركيباتToolStripMenuItem";
+            this.انواعالتركيباتToolStripMenuItem.Size = new System.Drawing.Size(451, 32);
+            this.انواعالتركيباتToolStripMenuItem.Text = "انواع التركيبات";
+            this.انواعالتركيباتToolStripMenuItem.Click += new System.EventHandler(this.انواعالتركيباتToolStripMenuItem_Click);
+            // 
             // المرضىToolStripMenuItem
             // 
             this.المرضىToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("المرضىToolStripMenuItem.Image")));
@@ -308,7 +346,12 @@ namespace ObveVel
             this.حساباتالمعاملToolStripMenuItem,
             this.استلاممنمعملToolStripMenuItem,
             this.المصروفاتToolStripMenuItem,
-            this.حسابات_فترةToolStripMenuItem});
+            this.حسابات_فترةToolStripMenuItem,
+            this.كشفحسابمريضToolStripMenuItem,
+            this.حركةالخزنةToolStripMenuItem,
+            this.سحبمنالخزنةToolStripMenuItem,
+            this.العملاتToolStripMenuItem,
+            this.المرتباتToolStripMenuItem});
             this.الحساباتToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("الحساباتToolStripMenuItem.Image")));
             this.الحساباتToolStripMenuItem.Name = "الحساباتToolStripMenuItem";
             this.الحساباتToolStripMenuItem.Size = new System.Drawing.Size(105, 36);
@@ -346,11 +389,47 @@ namespace ObveVel
             this.حسابات_فترةToolStripMenuItem.Size = new System.Drawing.Size(304, 32);
             this.حسابات_فترةToolStripMenuItem.Text = "إضافة وطباعة (إيصال إستلام)";
             // 
+            // كشفحسابمريضToolStripMenuItem
+            // 
+            this.كشفحسابمريضToolStripMenuItem.Name = "كشفحسابمريضToolStripMenuItem";
+            this.كشفحسابمريضToolStripMenuItem.Size = new System.Drawing.Size(304, 32);
+            this.كشفحسابمريضToolStripMenuItem.Text = "كشف حساب مريض";
+            this.كشفحسابمريضToolStripMenuItem.Click += new System.EventHandler(this.ßÔÝÍÓÇÈÚãíáToolStripMenuItem_Click);
+            // 
+            // حركةالخزنةToolStripMenuItem
+            // 
+            this.حركةالخزنةToolStripMenuItem.Name = "حركةالخزنةToolStripMenuItem";
+            this.حركةالخزنةToolStripMenuItem.Size = new System.Drawing.Size(304, 32);
+            this.حركةالخزنةToolStripMenuItem.Text = "حركة الخزنة";
+            this.حركةالخزنةToolStripMenuItem.Click += new System.EventHandler(this.حركةالخزنةToolStripMenuItem_Click);
+            // 
+            // سحبمنالخزنةToolStripMenuItem
+            // 
+            this.سحبمنالخزنةToolStripMenuItem.Name = "سحبمنالخزنةToolStripMenuItem";
+            this.سحبمنالخزنةToolStripMenuItem.Size = new System.Drawing.Size(304, 32);
+            this.سحبمنالخزنةToolStripMenuItem.Text = "سحب من الخزنة";
+            this.سحبمنالخزنةToolStripMenuItem.Click += new System.EventHandler(this.سحبمنالخزنةToolStripMenuItem_Click);
+            // 
+            // العملاتToolStripMenuItem
+            // 
+            this.العملاتToolStripMenuItem.Name = "العملاتToolStripMenuItem";
+            this.العملاتToolStripMenuItem.Size = new System.Drawing.Size(304, 32);
+            this.العملاتToolStripMenuItem.Text = "العملات";
+            this.العملاتToolStripMenuItem.Click += new System.EventHandler(this.العملاتToolStripMenuItem_Click);
+            // 
+            // المرتباتToolStripMenuItem
+            // 
+            this.المرتباتToolStripMenuItem.Name = "المرتباتToolStripMenuItem";
+            this.المرتباتToolStripMenuItem.Size = new System.Drawing.Size(304, 32);
+            this.المرتباتToolStripMenuItem.Text = "المرتبات";
+            this.المرتباتToolStripMenuItem.Click += new System.EventHandler(this.المرتباتToolStripMenuItem_Click);
+            // 
             // المشترياتToolStripMenuItem
             // 
             this.المشترياتToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.فاتورةشراءToolStripMenuItem,
-            this.الاستهلاكاليوميToolStripMenuItem});
+            this.الاستهلاكاليوميToolStripMenuItem,
+            this.جردالمخزنToolStripMenuItem});
             this.المشترياتToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("المشترياتToolStripMenuItem.Image")));
             this.المشترياتToolStripMenuItem.Name = "المشترياتToolStripMenuItem";
             this.المشترياتToolStripMenuItem.Size = new System.Drawing.Size(122, 36);
@@ -373,6 +452,13 @@ namespace ObveVel
             this.الاستهلاكاليوميToolStripMenuItem.Size = new System.Drawing.Size(225, 32);
             this.الاستهلاكاليوميToolStripMenuItem.Text = "الاستهلاك اليومي";
             this.الاستهلاكاليوميToolStripMenuItem.Click += new System.EventHandler(this.الاستهلاكاليوميToolStripMenuItem_Click);
+            // 
+            // جردالمخزنToolStripMenuItem
+            // 
+            this.جردالمخزنToolStripMenuItem.Name = "جردالمخزنToolStripMenuItem";
+            this.جردالمخزنToolStripMenuItem.Size = new System.Drawing.Size(225, 32);
+            this.جردالمخزنToolStripMenuItem.Text = "جرد المخزن";
+            this.جردالمخزنToolStripMenuItem.Click += new System.EventHandler(this.جردالمخزنToolStripMenuItem_Click);
             // 
             // الاعداداتToolStripMenuItem
             // 
@@ -572,6 +658,31 @@ namespace ObveVel
             this.خروجToolStripMenuItem1.Name = "خروجToolStripMenuItem1";
             this.خروجToolStripMenuItem1.Size = new System.Drawing.Size(89, 36);
             this.خروجToolStripMenuItem1.Text = "خروج";
+            this.خروجToolStripMenuItem1.Click += new System.EventHandler(this.ÎÑæÌToolStripMenuItem1_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.lblVer,
+            this.toolStripStatusLabel1,
+            this.lblServer,
+            this.toolStripStatusLabel2,
+            this.lblDB,
+            this.toolStripStatusLabel3,
+            this.lblUser});
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.statusStrip1.TabIndex = 30;
+            this.lblVer.Name = "lblVer";
+            this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
+            this.toolStripStatusLabel1.Text = "|";
+            this.lblServer.Name = "lblServer";
+            this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
+            this.toolStripStatusLabel2.Text = "|";
+            this.lblDB.Name = "lblDB";
+            this.toolStripStatusLabel3.Name = "toolStripStatusLabel3";
+            this.toolStripStatusLabel3.Text = "|";
+            this.lblUser.Name = "lblUser";
             // 
             // pictureBox3
             // 
@@ -604,8 +715,10 @@ namespace ObveVel
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::ObveVel.Properties.Resources.FE;
             this.ClientSize = new System.Drawing.Size(1907, 1081);
+            this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.ImeMode = System.Windows.Forms.ImeMode.On;
+            this.IsMdiContainer = true;
             this.MinimizeBox = false;
             this.Name = "Form1";
             this.Padding = new System.Windows.Forms.Padding(0, 0, 0, 100);
@@ -614,6 +727,8 @@ namespace ObveVel
             this.Load += new System.EventHandler(this.Form1_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -629,6 +744,7 @@ namespace ObveVel
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Program.LoadConnection();
             // login is the application's main form, and the message loop ends when it closes.
             Application.Run(new login());
         }
@@ -647,7 +763,8 @@ namespace ObveVel
         private void Form1_Load(object sender, EventArgs e)
         {
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-
+            Starter.R = this;
+            fillStatusBar();
 
         }
 
@@ -725,7 +842,7 @@ namespace ObveVel
 
         private void ÎÑæÌToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-
+            this.Close();
         }
 
 
@@ -923,23 +1040,17 @@ namespace ObveVel
 
         private void استلاممنمعملToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            استلاممنمعمل fs = new استلاممنمعمل();
+            frm_reports fs = new frm_reports();
             fs.ShowDialog();
         }
 
 
         private void انواعالتركيباتToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Type f = new Type();
+            frm_shade f = new frm_shade();
             f.ShowDialog();
         }
 
-
-        private void اضافةجديدToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            suppliers f = new suppliers();
-            f.ShowDialog();
-        }
 
         private void ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -950,19 +1061,18 @@ namespace ObveVel
 
         private void ßÔÝÍÓÇÈÚãíáToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            ReportFilterForm f = new ReportFilterForm();
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                DebitReportForm fs = new DebitReportForm();
+                fs.ShowDialog();
+            }
         }
 
 
         private void فاتورةشراءToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            فاتورةشراء fs = new فاتورةشراء();
-            fs.ShowDialog();
-        }
-
-        private void ÍÑßÉÕäÝToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            cachMov fs = new cachMov();
+            frm_hsab_shera fs = new frm_hsab_shera();
             fs.ShowDialog();
         }
 
@@ -982,7 +1092,7 @@ namespace ObveVel
 
         private void المصروفاتToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            المصروفات nf = new المصروفات();
+            msrofat nf = new msrofat();
             nf.ShowDialog();
         }
 
@@ -1000,66 +1110,44 @@ namespace ObveVel
 
         private void إعداداتالمخدمToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-
+            frmSetServer f = new frmSetServer();
+            f.Tag = login.user;
+            f.ShowDialog();
         }
 
         private void KashfHsab_Click(object sender, EventArgs e)
         {
-            kashf_laps fs = new kashf_laps();
+            LabAccountForm fs = new LabAccountForm();
             fs.ShowDialog();
         }
 
         private void بياناتالأدويةToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Stock fs = new Stock();
+            frm_Medicnie fs = new frm_Medicnie();
             fs.ShowDialog();
         }
 
         private void تقريرحسبالحالةToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ProductConditionreport fs = new ProductConditionreport();
+            frm_Prescription fs = new frm_Prescription();
             fs.ShowDialog();
         }
 
         private void بياناتالاصنافToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridViewEdit fs = new DataGridViewEdit();
+            frm_items fs = new frm_items();
             fs.ShowDialog();
         }
 
         private void الاستهلاكاليوميToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            الاستهلاك_اليومي fs = new الاستهلاك_اليومي();
+            esthlak fs = new esthlak();
             fs.ShowDialog();
-        }
-
-        private void اضافةجديدToolStripMenuItem1_Click(object sender, EventArgs e)
-        {
-            PRODUCT s = new PRODUCT();
-            s.ShowDialog();
-        }
-
-        private void مشترياتفترةToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            p_purp f = new p_purp();
-            f.ShowDialog();
-        }
-
-        private void استهلاكفترةToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            p_delvar f = new p_delvar();
-            f.ShowDialog();
         }
 
         private void جردالمخزنToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            p_inv f = new p_inv();
-            f.ShowDialog();
-        }
-
-        private void الاصنافالناقصةToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            no_product f = new no_product();
+            StoreForm f = new StoreForm();
             f.ShowDialog();
         }
 
@@ -1083,52 +1171,107 @@ namespace ObveVel
         {
 
         }
-
-        private void الكتابهبالصوتToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            textToSpeach f = new textToSpeach();
-            f.ShowDialog();
-
-        }
         private void رسائلواتسابمدفوعهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SENDMSG f = new SENDMSG();
+            WhatsApp f = new WhatsApp();
             f.ShowDialog();
         }
 
         private void رسائلواتسابمجانيةToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SENDMSG f = new SENDMSG();
+            WhatsApp f = new WhatsApp();
             f.ShowDialog();
         }
 
         private void رسائلSmsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SendMessageData f = new SendMessageData();
+            WhatsApp f = new WhatsApp();
             f.ShowDialog();
         }
 
         private void سحبمنالخزنةToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            neTMove f = new neTMove();
+            frm_hsab_msrofat f = new frm_hsab_msrofat();
             f.ShowDialog();
         }
 
         private void حركةالخزنةToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            cashAll f = new cashAll();
+            DataViewForm f = new DataViewForm();
             f.ShowDialog();
         }
 
         private void الصلاحياتToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            User2 f = new User2();
+            edadat02 f = new edadat02();
             f.ShowDialog();
         }
 
         private void بياناتالمرضىToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            كل_المرضى f = new كل_المرضى();
+            prwe_edit f = new prwe_edit();
+            f.ShowDialog();
+        }
+        private void menuStrip1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void البياناتToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void المشترياتToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void المعاملToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void laps1ToolStripMenuItem3_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The visitors list, starting on its new row.
+        /// </summary>
+        private void ÇÖÇÝÉÊæÇáÝÌÏíÏÉToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            prwe_edit f = new prwe_edit();
+            f.StartOnNewRow = true;
+            f.ShowDialog();
+        }
+
+        private void المرضىToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            prwe_edit f = new prwe_edit();
+            f.ShowDialog();
+        }
+
+        /// <summary>
+        /// Asks for the day, then shows the lab account of that whole day.
+        /// </summary>
+        private void حساباتالمعاملToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DateFilterForm d = new DateFilterForm();
+            if (d.ShowDialog() != DialogResult.OK)
+                return;
+            LabAccountForm.FromDateText = DateFilterForm.DateText;
+            LabAccountForm.ToDateText = DateFilterForm.DateText + " 23:59:59";
+            LabAccountForm f = new LabAccountForm();
+            f.Name = "frm_lap_hsab";
+            f.ShowDialog();
+        }
+
+        private void العملاتToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frm_Currencies f = new frm_Currencies();
+            f.ShowDialog();
+        }
+
+        private void المرتباتToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            mp f = new mp();
             f.ShowDialog();
         }
         #endregion menustribe items events

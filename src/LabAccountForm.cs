@@ -41,7 +41,8 @@ namespace ObveVel
                 ds = DBProcess.GetData("select  id,tm,a1,MediName(mplg),drName(dr),mplg  ,drName(tr) as tr ,tr,del from mklst where dt=convert(date,'" + FromDateText + "',102) and (Convert(time,'" + ToDateText + "',103)>tm and convert(time,'" + FromDateText + "',103)<tm) and drf=0  order by 2 ");
             else if (this.Name == "frm_lap_hsab_tr")
                 ds = DBProcess.GetData("select  id,tm,a1,MediName(mplg),drName(dr),mplg  ,drName(tr) as tr ,tr,del from mklst where dt=convert(date,'" + FromDateText + "',102) and (Convert(time,'" + ToDateText + "',103)>tm and convert(time,'" + FromDateText + "',103)<tm) and dr=" + dr.Text.Split('-')[0] + " and drf=0  order by 2 ");
-            
+            if (ds.Tables.Count == 0)
+                return;
 
             dv.AutoGenerateColumns = false;
             dv.DataSource = ds.Tables[0];

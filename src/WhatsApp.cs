@@ -339,9 +339,8 @@ namespace ObveVel
             catch { }
         }
         /// <summary>
-        /// For every id, rewrites Phone as "-" plus the matching entry of wait.currentPhone and
-        /// sets Status '3'. wait.currentPhone must be at least as long as the id list, or the loop
-        /// throws and the catch ends it silently. fgh holds only the row count of the last update.
+        /// For every id, rewrites Phone as "-" plus that row's own Phone and sets Status '3'.
+        /// fgh holds only the row count of the last update.
         /// </summary>
         private void listBox3_MouseDown(object sender, MouseEventArgs e)
         {
@@ -357,7 +356,7 @@ namespace ObveVel
                     for (int i = 0; i < wait.currentPhoneID.Count; i++)
                     {
                         cmd = new SqlCommand("update MobileMesages set [Phone] = @phone,[Status]='3' where MsgID = @id", newconnection.sqlconn);
-                        cmd.Parameters.AddWithValue("@phone", "-" + wait.currentPhone[i]);
+                        cmd.Parameters.AddWithValue("@phone", "-" + wait.ObveVelDataSet.MobileMesages.Select("MsgID = " + wait.currentPhoneID[i])[0]["Phone"]);
                         cmd.Parameters.AddWithValue("@id", wait.currentPhoneID[i]);
                         fgh = cmd.ExecuteNonQuery();
                     }
@@ -389,8 +388,8 @@ namespace ObveVel
             mobileMesagesTableAdapter.Fill(wait.ObveVelDataSet.MobileMesages);
         }
         /// <summary>
-        /// Frame reader used for ports other than COM16. Characters at or above 29 are collected.
-        /// Code 27 ends a frame and processes it. Code 29 shows labelX7 and stops reading this
+        /// Frame reader used for ports other than COM16. Characters at or above 29, and CR/LF, are
+        /// collected. Code 27 ends a frame and processes it. Code 29 shows labelX7 and stops reading this
         /// batch, and the 29 itself is already appended by then.
         /// </summary>
         private void timer2_Tick(object sender, EventArgs e)
@@ -401,12 +400,12 @@ namespace ObveVel
             }
             try
             {
-                String sValue = sp.ReadExisting();
+                String sValue = ReadExisting(0);
                 string mm = "";
                 Array asciiValues = sValue.ToCharArray();
                 foreach (char stt in asciiValues)
                 {
-                    if ((int)stt >= 29)
+                    if ((int)stt >= 29 || stt == '\r' || stt == '\n')
                         mm = mm + stt;
                     if ((int)stt == 27)
                     {
@@ -474,7 +473,7 @@ namespace ObveVel
             {
                 if (!sp.IsOpen)
                     return;
-                String sValue = sp.ReadExisting();
+                String sValue = ReadExisting(1);
                 string mm = "";
                 // Only the listBox3 count is compared afterwards. t0 and t1 are captured but not
                 // read.
@@ -521,7 +520,7 @@ namespace ObveVel
             }
             try
             {
-                String sValue = sp.ReadExisting();
+                String sValue = ReadExisting(2);
                 string mm = "";
                 Array asciiValues = sValue.ToCharArray();
 
@@ -832,6 +831,30 @@ namespace ObveVel.Properties
             get
             {
                 return (System.Drawing.Bitmap)ResourceManager.GetObject("refresh_button_png_2", resourceCulture);
+            }
+        }
+
+        internal static System.Drawing.Bitmap dota
+        {
+            get
+            {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("dota", resourceCulture);
+            }
+        }
+
+        internal static System.Drawing.Bitmap spss
+        {
+            get
+            {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("spss", resourceCulture);
+            }
+        }
+
+        internal static System.Drawing.Bitmap FE
+        {
+            get
+            {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("FE", resourceCulture);
             }
         }
     }

@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -24,7 +25,7 @@ namespace ObveVel
         /// value for the whole chart, so clearing a second tooth overwrites the first tooth's saved
         /// path, and undo can put one tooth's image onto another.
         /// </summary>
-        string x;
+        string x = "";
         /// <summary>
         /// Rebuilt as a one-slot array at the start of each save. It grows by one for each tooth
         /// that has an image, so its length is always one more than that count.
@@ -55,9 +56,8 @@ namespace ObveVel
         }
 
         /// <summary>
-        /// Fills the patient list, makes sure the User folder exists, and preloads the latest Act
-        /// images when the user lacks permission "13" or "Full". The permission check passes on any
-        /// match found by Contains, so a larger code that contains "13" also skips the preload.
+        /// Fills the patient list and makes sure the User folder exists. No patient is chosen yet,
+        /// so acts preloads nothing here.
         /// </summary>
         private void detilspation_Load(object sender, EventArgs e)
         {
@@ -73,9 +73,19 @@ namespace ObveVel
             // CreateDirectory does nothing if the folder already exists, so this runs safely on
             // every load.
             Directory.CreateDirectory(path);
+            acts();
+        }
+
+        /// <summary>
+        /// Preloads the chosen patient's latest Act images when the user lacks permission "13" or
+        /// "Full". The permission check passes on any match found by Contains, so a larger code that
+        /// contains "13" also skips the preload.
+        /// </summary>
+        private void acts()
+        {
             // Users with permission "13" or "Full" start with an empty chart. Everyone else gets
-            // each tooth's most recent Act image.
-            if (user.Permetion.Contains("13") || user.Permetion.Contains("Full"))
+            // each tooth's most recent Act image, once a patient is chosen.
+            if (user.Permetion.Contains("13") || user.Permetion.Contains("Full") || !comboBox1.Text.Contains(" ("))
             {  }
             else
             {
@@ -143,21 +153,18 @@ namespace ObveVel
         private void lap(int xz)
         {
             comboBox2.Items.Clear();
-            // If the text does not parse, date stays at DateTime.MinValue and the query finds no
-            // rows instead of failing.
-            DateTime.TryParse(dateTimePicker1.Text, out DateTime date);
-            // The date is formatted as yyyy-MM-dd so SQL Server reads it the same way regardless
-            // of culture. The filter then only matches rows whose stored date has no time part.
-            string sql = $@"SELECT date, id, dpid, patientid, tname, content FROM [dbo].[Toothplan] WHERE patientid={xz} and date='{date:yyyy-MM-dd}'";
+            DateTime date = dateTimePicker1.Value;
+            // The date is formatted as yyyy-MM-dd in the invariant culture (Gregorian whatever the
+            // user's culture), so SQL Server reads it the same way. The filter then only matches
+            // rows whose stored date has no time part.
+            string sql = $@"SELECT date, id, dpid, patientid, tname, content FROM [dbo].[Toothplan] WHERE patientid={xz} and date='{date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)}'";
             SqlDataAdapter adp = new SqlDataAdapter(sql, DB.con);
             DataTable dt = new DataTable();
             adp.Fill(dt);
             foreach (DataRow dr in dt.Rows)
             {
-                // Drops the last 9 characters of the date text, which is meant to remove the time
-                // part. For example "3/5/2020 12:00:00 AM" becomes "3/5/2020 12". How much is
-                // removed depends on the current culture's date format.
-                comboBox2.Items.Add(dr["date"].ToString().Remove(dr["date"].ToString().Length - 9) + " (" + dr["tname"].ToString() + ")");
+                // The date part as yyyy-MM-dd, whatever the culture, which fill sends back as @date.
+                comboBox2.Items.Add(Convert.ToDateTime(dr["date"]).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + " (" + dr["tname"].ToString() + ")");
             }
         }
         /// <summary>
@@ -170,8 +177,8 @@ namespace ObveVel
 
             string sql = $"SELECT datepdf,id FROM [dbo].[Act] where tooth={x} and patientid=@patientid order by id desc";
             SqlDataAdapter adp = new SqlDataAdapter(sql, DB.con);
-            // The patient id comes from the part of comboBox1's text before " (". With an empty
-            // selection, IndexOf returns -1 and Remove throws.
+            // The patient id comes from the part of comboBox1's text before " (". acts calls this
+            // only when that text holds " (".
             adp.SelectCommand.Parameters.AddWithValue("@patientid", comboBox1.Text.Remove(comboBox1.Text.IndexOf(" (")));
             DataTable dt = new DataTable();
             adp.Fill(dt);
@@ -569,15 +576,14 @@ namespace ObveVel
         /// <summary>
         /// Save via the "save" dialog. Runs only when the dialog returns OK and textBox1 is not
         /// empty. It inserts the plan header into pdfdr, writes each tooth's current image as a PNG
-        /// into the plan's folder, then inserts the tooth image paths in a second statement.
+        /// into the plan's folder, then writes the tooth image paths into that row.
         /// </summary>
         private void buttonX3_Click(object sender, EventArgs e)
         {
             string id;
             string arr;
             save nb = new save();
-            // If the dialog is cancelled or textBox1 is empty, nothing is written at all,
-            // including the week-column insert further down.
+            // If the dialog is cancelled or textBox1 is empty, nothing is written at all.
             if (nb.ShowDialog() == DialogResult.OK && textBox1.Text != "")
             {
                 if (comboBox1.Text != "")
@@ -997,17 +1003,14 @@ namespace ObveVel
                         Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
 
-                }
-                // This is a new pdfdr row that holds only the 32 week columns. It is not linked to
-                // the header row inserted above. It runs even when comboBox1 is empty, because it
-                // sits outside that check.
-                string sql4 = $@"INSERT INTO [dbo].[pdfdr] (week1, week2, week3, week4, week5, week6, week7, week8, week9
-                      , week10, week11, week12, week13, week14, week15, week16, week17, week18, week19, week20, week21, week22
-                      , week23, week24, week25, week26, week27, week28, week29, week30, week31, week32)
-                      VALUES (@week1, @week2, @week3, @week4, @week5, @week6, @week7, @week8, @week9
-                      , @week10, @week11, @week12, @week13, @week14, @week15, @week16, @week17, @week18, @week19, @week20, @week21, @week22
-                      , @week23, @week24, @week25, @week26, @week27, @week28, @week29, @week30, @week31, @week32)";
+                // The 32 week columns go into the header row inserted above, as in buttonX4.
+                string sql4 = $@"UPDATE [dbo].[pdfdr] SET week1=@week1,week2=@week2,week3=@week3,week4=@week4,week5=@week5,week6=@week6
+                        ,week7=@week7,week8=@week8,week9=@week9
+                        ,week10=@week10,week11=@week11,week12=@week12,week13=@week13,week14=@week14,week15=@week15,week16=@week16,week17=@week17,week18=@week18,week19=@week19,week20=@week20
+                        ,week21=@week21,week22=@week22,week23=@week23,week24=@week24,week25=@week25,week26=@week26,week27=@week27,week28=@week28,week29=@week29,week30=@week30,week31=@week31,week32=@week32
+                        WHERE id=@id";
                 SqlDataAdapter adp4 = new SqlDataAdapter(sql4, DB.con);
+                adp4.SelectCommand.Parameters.AddWithValue("@id", tb3.Rows[0][0]);
                 // Each week<n> column stores the ImageLocation of tooth p<n>, not the PNG copy
                 // written above. The path is saved exactly as the box holds it.
                 adp4.SelectCommand.Parameters.AddWithValue("@week1", p1.ImageLocation);
@@ -1043,12 +1046,13 @@ namespace ObveVel
                 adp4.SelectCommand.Parameters.AddWithValue("@week31", p31.ImageLocation);
                 adp4.SelectCommand.Parameters.AddWithValue("@week32", p32.ImageLocation);
                 adp4.SelectCommand.ExecuteNonQuery();
+                }
             }
         }
         /// <summary>
         /// Saves the plan using textBoxX3 and comboBox2 as description and type. Unlike buttonX3,
         /// it sends the 32 tooth paths as an UPDATE of the header row, so header and teeth end up
-        /// in one pdfdr row. It then reloads the plan grid.
+        /// in one pdfdr row. It then reloads the plan list and the plan grid.
         /// </summary>
         private void buttonX4_Click(object sender, EventArgs e)
         {
@@ -1314,6 +1318,23 @@ namespace ObveVel
                     adp5.SelectCommand.ExecuteNonQuery();
                     // Shows a success message (in Arabic) once the update has run.
                     MessageBox.Show("تمت اضافة خطة العلاج بنجاح", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    lap(Convert.ToInt32(id));
+                    plans(id);
+                }
+                else
+                {
+                    // Shown when no patient is selected. The message asks the user to pick a
+                    // patient.
+                    MessageBox.Show("اختر مريضا", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                }
+        }
+
+        /// <summary>
+        /// Lists patient id's plans in dv, newest first.
+        /// </summary>
+        private void plans(string id)
+        {
                     // DataSource must be null before Rows.Clear, or a bound grid throws on Clear.
                     // Rows are then added by hand as unbound data.
                     dv.DataSource = null;
@@ -1333,14 +1354,6 @@ namespace ObveVel
                         // dv_CellMouseDown checks.
                         dv.Rows.Add(dr[0], dr[1], dr[2], dr[3], dr[4], "X");
                     }
-                }
-                else
-                {
-                    // Shown when no patient is selected. The message asks the user to pick a
-                    // patient.
-                    MessageBox.Show("اختر مريضا", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-                }
         }
 
         /// <summary>
@@ -1389,8 +1402,9 @@ namespace ObveVel
                 p30.ImageLocation = "";
                 p31.ImageLocation = "";
                 p32.ImageLocation = "";
-                // Expects comboBox2.Text in the form "date (tname)", as built by lap. If " (" is
-                // missing, IndexOf returns -1 and Remove throws.
+                // Expects comboBox2.Text in the form "date (tname)", as built by lap. Without a plan
+                // chosen the chart stays cleared.
+                if (!comboBox2.Text.Contains(" (")) return;
                 string date = comboBox2.Text.Remove(comboBox2.Text.IndexOf(" ("));
                 // Example: "3/5/2020 (Implant)" gives date "3/5/2020" and type "Implant". Any
                 // other parentheses inside the name are removed as well.
@@ -1407,8 +1421,9 @@ namespace ObveVel
                 adp.SelectCommand.Parameters.AddWithValue("@date", date);
                 adp.SelectCommand.Parameters.AddWithValue("@tname", type);
                 DataTable tb = new DataTable();
-                // If the query matches no plan, tb.Rows[0] below throws. The boxes stay cleared.
+                // If the query matches no plan, the boxes stay cleared.
                 adp.Fill(tb);
+                if (tb.Rows.Count == 0) return;
                 // Column n-1 maps to tooth p<n>. This relies on the SELECT listing week1 to week32
                 // in that order.
                 p1.ImageLocation = tb.Rows[0][0].ToString();
@@ -1447,14 +1462,14 @@ namespace ObveVel
             }
         }
         /// <summary>
-        /// When the patient changes, the plan selection is reset, the chart is reloaded, and the
-        /// plan list for the current date is rebuilt.
+        /// When the patient changes, the plan selection is reset, the chart is cleared (or given
+        /// the latest Act images), and the plan list for the current date and the plan grid are
+        /// rebuilt.
         /// </summary>
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             comboBox2.Items.Clear();
-            // Clearing this text before fill means fill sees no " (" in comboBox2.Text, and its
-            // IndexOf-based Remove throws.
+            // With this text cleared, fill only clears the chart.
             comboBox2.Text = "";
             if (comboBox1.Text != "")
             {
@@ -1465,6 +1480,8 @@ namespace ObveVel
 
                 // lap clears comboBox2 itself, so the Clear on the line above only repeats it.
                 lap(Convert.ToInt32(comboBox1.Text.Remove(comboBox1.Text.IndexOf(" ("))));
+                acts();
+                plans(comboBox1.Text.Remove(comboBox1.Text.IndexOf(" (")));
             }
         }
 
@@ -1903,7 +1920,7 @@ namespace ObveVel
 
         /// <summary>
         /// Undo: gives the right-clicked tooth the single path held in x. Before anything has been
-        /// cleared, x is null, and the tooth's image is cleared.
+        /// cleared, x is "", and the tooth's image is cleared.
         /// </summary>
         private void تراجعToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -2519,9 +2536,8 @@ namespace ObveVel
             
             string sql = $@"SELECT tname FROM [dbo].[Toothplan] WHERE date = @date";
             SqlDataAdapter adp = new SqlDataAdapter(sql, DB.con);
-            // The picker's display text is sent as a string and converted by SQL Server, so it
-            // only matches when that format is one SQL Server accepts.
-            adp.SelectCommand.Parameters.AddWithValue("@date", dateTimePicker1.Text);
+            // The picker's date is sent as yyyy-MM-dd text in the invariant culture.
+            adp.SelectCommand.Parameters.AddWithValue("@date", dateTimePicker1.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             DataTable tb = new DataTable();
             adp.Fill(tb);
             if (tb.Rows.Count>0)
@@ -2533,8 +2549,8 @@ namespace ObveVel
         }
 
         /// <summary>
-        /// Deletes the plan named in comboBox2 for the chosen patient and date. Then it rewrites
-        /// comboBox1's text so SelectedIndexChanged reloads the chart.
+        /// Deletes the plan named in comboBox2 for the chosen patient and date. Then it reloads the
+        /// chart, the plan list and the plan grid of that patient.
         /// </summary>
         private void buttonX1_Click_1(object sender, EventArgs e)
         {
@@ -2544,10 +2560,9 @@ namespace ObveVel
             }
             else
             {
-            DateTime.TryParse(dateTimePicker1.Text, out DateTime date);
-            // The patient id is taken as list position + 1. This only matches the real id when
-            // fillmr's rows come back with ids 1, 2, 3… in order and with no gaps.
-            int id = comboBox1.SelectedIndex + 1;
+            DateTime date = dateTimePicker1.Value;
+            // The patient id is the part of comboBox1's text before " (".
+            int id = Convert.ToInt32(comboBox1.Text.Remove(comboBox1.Text.IndexOf(" (")));
                 int open = comboBox2.Text.IndexOf("(");
                 // With no "(" in comboBox2, type becomes empty, and only plans with an empty tname
                 // are deleted.
@@ -2556,27 +2571,14 @@ namespace ObveVel
                 // afterwards in the same batch. If the DELETE fails partway through, the ENABLE
                 // line is not reached and the triggers stay off.
                 string sql = $@"ALTER TABLE Toothplan DISABLE TRIGGER ALL
-                DELETE FROM Toothplan WHERE date ='{date:yyyy-MM-dd}' AND patientid ={id} and tname=@tname
+                DELETE FROM Toothplan WHERE date ='{date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)}' AND patientid ={id} and tname=@tname
                 ALTER TABLE Toothplan ENABLE TRIGGER ALL";
 
                 SqlCommand cmd = new SqlCommand(sql, DB.con);
                 cmd.Parameters.AddWithValue("@tname", type);
             cmd.ExecuteNonQuery();
+            comboBox1_SelectedIndexChanged(sender, e);
             }
-            // Runs even when no patient is selected. In that case current is empty and only the
-            // text is cleared.
-            string current = comboBox1.Text;
-            int index = comboBox1.SelectedIndex;
-            // Clearing the text and then setting it again forces comboBox1 to raise its change
-            // events.
-            comboBox1.Text = "";
-            if (current.Contains("("))
-            {
-                // Rebuilds "id (name)" using index + 1 as the id, the same way the id is derived
-                // above. Example: index 2 and "3 (Ali)" give "3 (Ali)".
-                comboBox1.Text = (index+1).ToString()+" ("+current.Remove(0, current.IndexOf("(")).Replace("(", "").Replace(")", "")+")";
-            }
-
         }
 
         /// <summary>
@@ -2635,25 +2637,36 @@ namespace ObveVel
         }
 
         /// <summary>
-        /// Patient search: lists the names of patients whose stored name is a prefix of the entered
-        /// text. For example, "Ali Hassan" finds "Ali". comboBox1 is emptied as well.
+        /// Patient search: lists the patients whose name starts with the text typed in comboBox1.
+        /// For example, "Ali" finds "Ali Hassan". comboBox1 then lists the same patients, so a pick
+        /// in listBox1 chooses that patient.
         /// </summary>
         private void buttonX2_Click_1(object sender, EventArgs e)
         {
-            // listBox1 is cleared before its Text is read for @name, so the search text depends on
-            // what Text returns once the list is empty.
+            string search = comboBox1.Text;
             listBox1.Items.Clear();
             comboBox1.Items.Clear();
-            // The LIKE is turned around: the parameter is tested against name + '%'. Wildcard
-            // characters stored in a name act as patterns.
-            string sql = $"SELECT id,name FROM [dbo].[Patient] where @name like name+'%'";
+            // Wildcard characters typed in the search text act as patterns.
+            string sql = $"SELECT id,name FROM [dbo].[Patient] where name like @name+'%'";
             SqlDataAdapter adp = new SqlDataAdapter(sql, DB.con);
-            adp.SelectCommand.Parameters.AddWithValue("@name", listBox1.Text);
+            adp.SelectCommand.Parameters.AddWithValue("@name", search);
             DataTable tb = new DataTable();
             adp.Fill(tb);
             foreach (DataRow drr in tb.Rows)
             {
                 listBox1.Items.Add(drr["name"].ToString());            
+                comboBox1.Items.Add(drr["id"].ToString() + " (" + drr["name"].ToString() + ")");
+            }
+        }
+
+        /// <summary>
+        /// A patient picked from the search list becomes the chosen one.
+        /// </summary>
+        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (listBox1.SelectedIndex >= 0)
+            {
+                comboBox1.SelectedIndex = listBox1.SelectedIndex;
             }
         }
 

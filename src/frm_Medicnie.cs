@@ -65,7 +65,7 @@ namespace ObveVel
             DataSet ds = DBProcess.GetData("select * from medicine where id=" + id);
             if (ds.Tables[0].Rows.Count > 0)
             {
-                DBProcess.RunData("update medicine set name2='" + dgv[1, i].Value.ToString().Replace("'", "''") + "', Active_ingredients='" + dgv[4, i].Value.ToString().Replace("'", "''") + "', Warnings='" + dgv[3, i].Value.ToString().Replace("'", "''") + "', dose_adult='" + dgv[3, i].Value.ToString().Replace("'", "''") + "',effect='" + dgv[4, i].Value.ToString().Replace("'", "''") + "' where id=" + id);
+                DBProcess.RunData("update medicine set name='" + dgv[1, i].Value.ToString().Replace("'", "''") + "', Active_ingredients='" + dgv[2, i].Value.ToString().Replace("'", "''") + "', Warnings='" + dgv[3, i].Value.ToString().Replace("'", "''") + "', dose_adult='" + dgv[4, i].Value.ToString().Replace("'", "''") + "',effect='" + dgv[5, i].Value.ToString().Replace("'", "''") + "' where id=" + id);
             }
         }
 

@@ -31,22 +31,22 @@ namespace ObveVel
         {
             string SQL_STMT;
             SQL_STMT = "Select ID from mklst_p order by ID desc";
-            recordID = DBProcess.GetValue(SQL_STMT).ToString();
+            recordID = Convert.ToString(DBProcess.GetValue(SQL_STMT) ?? 0);
 
             SQL_STMT = "Select p.name From patient p inner join mklst_p r On (p.id = r.mplg) Where r.id = " + recordID;
-            patName = DBProcess.GetValue(SQL_STMT).ToString();
+            patName = Convert.ToString(DBProcess.GetValue(SQL_STMT));
 
             SQL_STMT = "Select p.name from dr p inner join mklst_p r On (p.id = r.dr) Where p.ty = 1 And r.id = " + recordID;
-            drName = DBProcess.GetValue(SQL_STMT).ToString();
+            drName = Convert.ToString(DBProcess.GetValue(SQL_STMT));
 
             SQL_STMT = "Select m.comm from mklst_p m Where m.id = '" + recordID + "'";
-            Models.Session.PMedInstruct = DBProcess.GetValue(SQL_STMT).ToString();
+            Models.Session.PMedInstruct = Convert.ToString(DBProcess.GetValue(SQL_STMT));
 
             address=phone=String.Empty;
         }
         private void btn_addMed_Click(object sender, EventArgs e)
         {
-            frm_addMed f = new frm_addMed();
+            frm_Medicnie f = new frm_Medicnie();
             f.MdiParent = Starter.R;
            f.Show();
         }
@@ -54,7 +54,7 @@ namespace ObveVel
         private void filldgv()
         {
             string SQL_STMT;
-            SQL_STMT = "Select Medname as Name, n_c as Dosage, n_e as Duration, n_d as Instructions, del as ID from n_p Where fid = " + recordID;
+            SQL_STMT = "Select Medname as Name, n_c as Dosage, n_e as Duration, n_d as Instructions, id as ID from n_p Where fid = " + recordID;
 
             DataSet ds = DBProcess.GetData(SQL_STMT);
             dgv.AutoGenerateColumns = false;
@@ -114,7 +114,7 @@ namespace ObveVel
                 MessageBox.Show(text: Session.messa, caption: "", buttons: MessageBoxButtons.YesNo,
                                 icon: MessageBoxIcon.Warning) == DialogResult.Yes)
             {
-                DBProcess.RunData("delete from n_p where id=" + dgv.SelectedRows[0].Cells[5].Value);
+                DBProcess.RunData("delete from n_p where id=" + dgv.SelectedRows[0].Cells[4].Value);
                 filldgv();
             }
         }
@@ -125,8 +125,8 @@ namespace ObveVel
 
         private void btn_Print_Click(object sender, EventArgs e)
         {
-            address = DBProcess.GetValue("Select address from Patient Where ID = " + recordID).ToString();
-            phone = DBProcess.GetValue("Select Phone_number from Patient Where ID = " + recordID).ToString();
+            address = Convert.ToString(DBProcess.GetValue("Select p.address From patient p inner join mklst_p r On (p.id = r.mplg) Where r.id = " + recordID));
+            phone = Convert.ToString(DBProcess.GetValue("Select p.Phone_number From patient p inner join mklst_p r On (p.id = r.mplg) Where r.id = " + recordID));
         }
     }
 }

@@ -72,6 +72,7 @@ namespace ObveVel
             pass.Text = "";
             nshet.Checked=false;
             id = "";
+            filldgv();
             nam.Focus();
         }
 
@@ -168,16 +169,16 @@ namespace ObveVel
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-
+            if (dv.CurrentRow == null) { e.Cancel = true; return; }
             DataRow dr = Program.lc.ExecuteReader("SELECT * from doctor where num=" + dv.CurrentRow.Cells["Column4"].Value.ToString()).Rows[0];
             if (Convert.ToBoolean(dr["nsh"]) == false) {
                 نشطToolStripMenuItem.Visible = true;
-                غيرنشطToolStripMenuItem.Visible = false;
+                غيرنشطToolStripMenuItem.Visible = true;
             }
             if (Convert.ToBoolean(dr["nsh"]) == true)
             {
                 نشطToolStripMenuItem.Visible = false;
-                غيرنشطToolStripMenuItem.Visible = true;
+                غيرنشطToolStripMenuItem.Visible = false;
             }
 
         }

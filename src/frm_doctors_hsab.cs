@@ -40,10 +40,9 @@ namespace ObveVel
         private void fill()
         {
 
-            if (_doctor == null) { MessageBox.Show("قم باختيار الطبيب"); this.Close(); return; }
+            if (string.IsNullOrEmpty(_doctor)) { MessageBox.Show("قم باختيار الطبيب"); this.Close(); return; }
             Program.lc.ExecuteQueryByTable("SELECT * from doctor where num=" + _doctor, nsbh, "nsbh");
-            Program.lc.ExecuteQueryByTable("select * from safe where  aktive=1", dr, "safe", "num", "nm");
-                Program.lc.ExecuteQuery("select sum(ifnull(rat*(1-haz),0)) as rat from hesaapday2 where  doctor='" + _doctor + "'", dr);
+            System.Data.DataTable hz = Program.lc.ExecuteReader("select sum(ifnull(rat*(1-haz),0)) as rat from hesaapday2 where  doctor='" + _doctor + "'");
               
                 
             
@@ -75,7 +74,7 @@ namespace ObveVel
 
             label1.Text = rt.ToString("n2");
             label2.Text = (rt - wasel2).ToString("n2");
-            double sef = (dr.SelectedValue == null ?0: dr.SelectedValue.ToString().ParseToDouble());
+            double sef = (hz.Rows.Count == 0 ? 0 : hz.Rows[0]["rat"].ToString().ParseToDouble());
             baqy.Text = (rt - sef- wasel2).ToString("n2");
         }
 
@@ -98,7 +97,7 @@ namespace ObveVel
 
         private void buttonX2_Click(object sender, EventArgs e)
         {
-            if (_safy == "")
+            if (dr.SelectedValue == null)
             {
                 MessageBox.Show("تأكد من إختيار الاظافة الي الخزنة");
                 return;
@@ -113,6 +112,7 @@ namespace ObveVel
             _dt1 = dt1.Value.ToString("yyyy/M/d");
             _dt2 = dt2.Value.ToString("yyyy/M/d");
             _safy = dr.SelectedValue.ToString();
+            new CalculationFormAlt().ShowDialog();
         }
 
         private void groupBox1_Enter(object sender, EventArgs e)

@@ -89,6 +89,7 @@ namespace ObveVel
                 sq.Parameters.AddWithValue("@store", store);
                 sq.ExecuteNonQuery();
             }
+            AppHelpers.Connection.Close();
         }
 
         private void txt2_TextChanged(object sender, EventArgs e)
@@ -120,6 +121,36 @@ namespace ObveVel
             this.dat = new System.Windows.Forms.DateTimePicker();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.SuspendLayout();
+            this.labelX1.Location = new System.Drawing.Point(12, 12);
+            this.labelX1.Size = new System.Drawing.Size(300, 23);
+            this.labelX1.Text = "تسوية حساب المرتب";
+            this.a1.Location = new System.Drawing.Point(12, 45);
+            this.a1.Size = new System.Drawing.Size(90, 23);
+            this.a1.Text = "المستحق";
+            this.txt1.Location = new System.Drawing.Point(108, 42);
+            this.txt1.ReadOnly = true;
+            this.txt1.Size = new System.Drawing.Size(150, 23);
+            this.a2.Location = new System.Drawing.Point(12, 77);
+            this.a2.Size = new System.Drawing.Size(90, 23);
+            this.a2.Text = "الخصم";
+            this.txt2.Location = new System.Drawing.Point(108, 74);
+            this.txt2.ReadOnly = true;
+            this.txt2.Size = new System.Drawing.Size(150, 23);
+            this.labelX2.Location = new System.Drawing.Point(12, 109);
+            this.labelX2.Size = new System.Drawing.Size(90, 23);
+            this.labelX2.Text = "الصافي";
+            this.mplg.Location = new System.Drawing.Point(108, 106);
+            this.mplg.ReadOnly = true;
+            this.mplg.Size = new System.Drawing.Size(150, 23);
+            this.srf.Visible = false;
+            this.labelX5.Location = new System.Drawing.Point(12, 141);
+            this.labelX5.Size = new System.Drawing.Size(90, 23);
+            this.labelX5.Text = "من تاريخ";
+            this.dat.Location = new System.Drawing.Point(108, 138);
+            this.dat.Size = new System.Drawing.Size(150, 23);
+            this.buttonX3.Location = new System.Drawing.Point(108, 172);
+            this.buttonX3.Size = new System.Drawing.Size(150, 30);
+            this.buttonX3.Text = "حفظ التسوية";
             this.txt1.Name = "txt1";
             this.txt2.Name = "txt2";
             this.txt2.TextChanged += new System.EventHandler(this.txt2_TextChanged);
@@ -145,6 +176,11 @@ namespace ObveVel
             this.Controls.Add(this.labelX5);
             this.Controls.Add(this.dat);
             this.Controls.Add(this.labelX1);
+            this.ClientSize = new System.Drawing.Size(324, 214);
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "تسوية المرتب";
             this.Name = "frm_hsab_mortb";
             this.Load += new System.EventHandler(this.frm_hsab_mortb_Load);
             this.ResumeLayout(false);

@@ -21,7 +21,7 @@ namespace ObveVel
         {
            Drawing ds =new Drawing();
             int id =Convert.ToInt32(DBProcess.NewId("st_aluamlia"));
-            ds.st_aluamlia.Addst_aluamliaRow(id,float.Parse(a1.Text),int.Parse(mplg.Text.Split('-')[0]), int.Parse(srf.Text.Split('-')[0]), float.Parse(txt1.Text), float.Parse(txt2.Text)
+            ds.st_aluamlia.Addst_aluamliaRow(id,float.Parse(a1.Text.Replace(",", "")),int.Parse(mplg.Text.Split('-')[0]), int.Parse(srf.Text.Split('-')[0]), float.Parse(txt1.Text.Replace(",", "")), float.Parse(txt2.Text.Replace(",", ""))
                 , Convert.ToInt32(Session.UserID), dat.Text);
             DBProcess.SaveToDataBase(ds,State.New);
             this.Close();

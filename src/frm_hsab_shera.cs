@@ -21,8 +21,8 @@ namespace ObveVel
         {
             Drawing ds =new Drawing();
             int id =Convert.ToInt32(DBProcess.NewId("st_Shera"));
-            ds.st_Shera.Addst_SheraRow(id,float.Parse(a1.Text),int.Parse(mplg.Text.Split('-')[0]), int.Parse(srf.Text.Split('-')[0]),
-                float.Parse(txt1.Text), float.Parse(txt2.Text),int.Parse(Session.UserID),dat.Text);
+            ds.st_Shera.Addst_SheraRow(id,float.Parse(a1.Text.Replace(",", "")),int.Parse(mplg.Text.Split('-')[0]), int.Parse(srf.Text.Split('-')[0]),
+                float.Parse(txt1.Text.Replace(",", "")), float.Parse(txt2.Text.Replace(",", "")),int.Parse(Session.UserID),dat.Text);
             DBProcess.SaveToDataBase(ds, State.New);
             this.Close();
         }

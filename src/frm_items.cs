@@ -37,6 +37,7 @@ namespace ObveVel
                                 icon: MessageBoxIcon.Warning) == DialogResult.Yes)
             {
                 DBProcess.RunData("delete from items where id=" + id);
+                fill();
             }
         }
 
@@ -48,6 +49,7 @@ namespace ObveVel
                 if (hit.RowIndex > -1 && dv.RowCount > 0)
                 {
                     id = dv[0, hit.RowIndex].Value.ToString();
+                    حذفToolStripMenuItem.Enabled = true;
                 }
 
                 else
@@ -65,6 +67,7 @@ namespace ObveVel
             else
             {
                 DBProcess.RunData("insert into items values('" + code.Text.Replace("'", "''") + "','" + nam.Text.Replace("'", "''") + "','" + ser.Text.Replace("'", "''") + "','" + had.Text.Replace("'", "''") + "')");
+                fill();
             }
         }
 
@@ -72,7 +75,7 @@ namespace ObveVel
         {
             int i = e.RowIndex;
 
-            DataSet ds = DBProcess.GetData("select  * from items where id=" + id);
+            DataSet ds = DBProcess.GetData("select  * from items where id=" + dv[0, i].Value);
             if (ds.Tables[0].Rows.Count > 0)
             {
                 decimal last = Convert.ToDecimal(dv[3, i].Value, CultureInfo.CurrentCulture);

@@ -68,12 +68,12 @@ namespace ObveVel
                 if (q.Contains("where"))
                 {
 
-                    q += " and o.nsbh=lapilla.id";
+                    q += " and lapilla.id=" + Convert.ToInt32(lap.SelectedValue);
 
                 }
                 else
                 {
-                    q += " where o.nsbh=lapilla.id " ;
+                    q += " where lapilla.id=" + Convert.ToInt32(lap.SelectedValue);
                 }
 
             }

@@ -47,8 +47,9 @@ namespace ObveVel
 
         private void buttonX2_Click(object sender, EventArgs e)
         {
-            if (dv.CurrentRow != null)
-                id = Convert.ToString(dv.CurrentRow.Cells[0].Value);
+            if (dv.CurrentRow == null)
+                return;
+            id = Convert.ToString(dv.CurrentRow.Cells[0].Value);
 
             if (
                 MessageBox.Show(text: Session.messa, caption: "", buttons: MessageBoxButtons.YesNo,

@@ -1,5 +1,5 @@
 using ObveVel.apis;
-using ObveVel.DB;
+using static ObveVel.DB;
 using ObveVel.Models;
 using ObveVel.Properties;
 using RestSharp;
@@ -102,6 +102,7 @@ namespace ObveVel
                 // empty string here.
                 mr = int.Parse(dr[0].ToString());
                 omr = int.Parse(dr[0].ToString());
+                co = mr;
                 // x keeps the raw MR text. It is later passed to Lowerme and Upperme and used in
                 // the folder path below, so it must stay the database value, not the stepped mr.
                 x = dr[0].ToString();
@@ -117,10 +118,9 @@ namespace ObveVel
             }
 
 
-            // This path is "<MR>-<pationid>" straight under tablets. The stepping handlers use
-            // "<id>\<n>-<pationid>" instead, so the two kinds of lookup read different folder
-            // layouts.
-            PicsArray = System.IO.Directory.GetFiles(@"C:\ObveVel\\tablets\" + x + "-" + pations.pationid, "*.*", System.IO.SearchOption.AllDirectories);
+            // The stored version's folder, in the "<id>\<n>-<pationid>" layout the stepping
+            // handlers read. A missing folder is reported by files, so the connection still closes.
+            PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + x + "-" + pations.pationid);
 
 
             conn.Close();
@@ -1099,6 +1099,7 @@ namespace ObveVel
                     mrr += 32;
                     break;
             }
+            label38.Text = "عدد الاسنان: " + mrr;
         }
 
         private int mrr;
@@ -1112,7 +1113,7 @@ namespace ObveVel
             switch (comboBox1.SelectedIndex)
             {
                 case 0:
-                    PicsArray = System.IO.Directory.GetFiles(@"C:\ObveVel\\tablets\" + pations.id + "\\" + mr + "-" + pations.pationid, "*.*", System.IO.SearchOption.AllDirectories);
+                    PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + mr + "-" + pations.pationid);
                     break;
 
                 case 1:
@@ -1123,7 +1124,7 @@ namespace ObveVel
                     {
                         // The pre-decrement moves mr before the path is built, so the new folder
                         // is the one that gets loaded.
-                        PicsArray = System.IO.Directory.GetFiles(@"C:\ObveVel\\tablets\" + pations.id + "\\" + --mr + "-" + pations.pationid, "*.*", System.IO.SearchOption.AllDirectories);
+                        PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + --mr + "-" + pations.pationid);
                         // x still holds the MR text read at load time; stepping does not change
                         // it.
                         fill(R.Lowerme(x));
@@ -1137,9 +1138,10 @@ namespace ObveVel
                 case 2:
                     mrr = 0;
 
-                    // Stepping forward has no upper check here. GetFiles throws if folder mr+1
-                    // does not exist, and by then mr has already been incremented.
-                    PicsArray = System.IO.Directory.GetFiles(@"C:\ObveVel\\tablets\" + pations.id + "\\" + ++mr + "-" + pations.pationid, "*.*", System.IO.SearchOption.AllDirectories);
+                    // Stepping forward stops at the last folder: a missing folder mr+1 is reported
+                    // and mr steps back to the one shown.
+                    PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + ++mr + "-" + pations.pationid);
+                    if (PicsArray == null) mr--;
                     fill(R.Lowerme(x));
                     break;
 
@@ -1335,7 +1337,7 @@ namespace ObveVel
             switch (comboBox2.SelectedIndex)
             {
                 case 0:
-                    PicsArray = System.IO.Directory.GetFiles(@"C:\ObveVel\\tablets\" + pations.id + "\\" + mr + "-" + pations.pationid, "*.*", System.IO.SearchOption.AllDirectories);
+                    PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + mr + "-" + pations.pationid);
 
                     break;
 
@@ -1344,7 +1346,7 @@ namespace ObveVel
 
                     if (omr > 0)
                     {
-                        PicsArray = System.IO.Directory.GetFiles(@"C:\ObveVel\\tablets\" + pations.id + "\\" + --omr + "-" + pations.pationid, "*.*", System.IO.SearchOption.AllDirectories);
+                        PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + --omr + "-" + pations.pationid);
                         fill(R.Upperme(x));
 
 
@@ -1366,7 +1368,7 @@ namespace ObveVel
                     // load 2, then 3, and then the notice is shown.
                     if (omr < mr)
                     {
-                        PicsArray = System.IO.Directory.GetFiles(@"C:\ObveVel\\tablets\" + pations.id + "\\" + ++omr + "-" + pations.pationid, "*.*", System.IO.SearchOption.AllDirectories);
+                        PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + ++omr + "-" + pations.pationid);
                         fill(R.Upperme(x));
                     }
                     else
@@ -1486,16 +1488,17 @@ namespace ObveVel
         }
 
         /// <summary>
-        /// Makes the version chosen in comboBox1 the patient's stored one: it writes co, then
+        /// Makes the version chosen in comboBox1 the patient's stored one: it sets co to mr and writes it, then
         /// aligns omr with mr and reloads that folder. Both combo boxes are reset to show the
         /// current version.
         /// </summary>
         private void تغييرالىالاساسيToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            co = mr;
             Change();
             // After this, omr equals mr, so comboBox2 cannot step forward again until mr moves.
             omr = mr;
-            PicsArray = System.IO.Directory.GetFiles(@"C:\ObveVel\\tablets\" + pations.id + "\\" + omr + "-" + pations.pationid, "*.*", System.IO.SearchOption.AllDirectories);
+            PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + omr + "-" + pations.pationid);
             comboBox1.Text = "حاليه";
             comboBox2.Text = null;
         }
@@ -1525,7 +1528,7 @@ namespace ObveVel
             conn.Close();
             Change();
             omr = mr;
-            PicsArray = System.IO.Directory.GetFiles(@"C:\ObveVel\\tablets\" + pations.id + "\\" + omr + "-" + pations.pationid, "*.*", System.IO.SearchOption.AllDirectories);
+            PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + omr + "-" + pations.pationid);
             comboBox1.Text = "حاليه";
             comboBox2.Text = null;
         }
@@ -2287,16 +2290,14 @@ namespace ObveVel
         ToolStripMenuItem تراجعToolStripMenuItem;
 
         /// <summary>
-        /// Builds a one-item menu for the combo box on each press. The Suspend and Resume calls
-        /// target contextMenuStrip1, which is only set after a tooth box has been pressed at least
-        /// once.
+        /// Builds a one-item menu for the combo box on each press.
         /// </summary>
         private void comboBox1_MouseDown(object sender, MouseEventArgs e)
         {
             contextMenuStrip2 = new ContextMenuStrip(components);
             editeToolStripMenuItem = new ToolStripMenuItem();
 
-            contextMenuStrip1.SuspendLayout();
+            contextMenuStrip2.SuspendLayout();
             SuspendLayout();
             // contextMenuStrip2
             contextMenuStrip2.Items.AddRange(new ToolStripItem[] { editeToolStripMenuItem });
@@ -2306,7 +2307,7 @@ namespace ObveVel
             editeToolStripMenuItem.Click += editeToolStripMenuItem_Click;
 
             comboBox1.ContextMenuStrip = contextMenuStrip2;
-            contextMenuStrip1.ResumeLayout(false);
+            contextMenuStrip2.ResumeLayout(false);
             ResumeLayout(false);
         }
 
@@ -2323,7 +2324,7 @@ namespace ObveVel
             contextMenuStrip2 = new ContextMenuStrip(components);
             editeToolStripMenuItem = new ToolStripMenuItem();
 
-            contextMenuStrip1.SuspendLayout();
+            contextMenuStrip2.SuspendLayout();
             SuspendLayout();
             // contextMenuStrip2
             contextMenuStrip2.Items.AddRange(new ToolStripItem[] { editeToolStripMenuItem });
@@ -2333,7 +2334,7 @@ namespace ObveVel
             editeToolStripMenuItem.Click += editeToolStripMenuItem_Click;
 
             comboBox2.ContextMenuStrip = contextMenuStrip2;
-            contextMenuStrip1.ResumeLayout(false);
+            contextMenuStrip2.ResumeLayout(false);
             ResumeLayout(false);
         }
 
@@ -2374,13 +2375,12 @@ namespace ObveVel
 
         /// <summary>
         /// Loads the image resource named in column 0 of the selected row and copies that row's
-        /// values into the labels. The image's Tag must be set, or label15 throws
-        /// NullReferenceException.
+        /// values into the labels. An image without a Tag leaves label15 empty.
         /// </summary>
         private void editeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // CurrentCell is null when the grid has no selection, and reading RowIndex then
-            // throws.
+            // CurrentCell is null when the grid has no selection: then there is nothing to edit.
+            if (dv.CurrentCell == null) return;
             int i = dv.CurrentCell.RowIndex;
             if (dv.Rows.Count >= 0)
             {
@@ -2390,20 +2390,18 @@ namespace ObveVel
                 comboBox2.Text = null;
                 comboBox3.Text = null;
                 label4.Text = dv.Rows[i].Cells[0].Value.ToString();
-                label15.Text = p.Image.Tag.ToString();
+                label15.Text = Convert.ToString(p.Image?.Tag);
                 label35.Text = dv.Rows[i].Cells[1].Value.ToString();
                 dv.DefaultCellStyle.NullValue = null;
 
-                // Compares each row's "id" cell with the row index i, not with the row's id value.
+                // Each row's "id" cell holds its position, so the row at i is the one marked.
                 // The grid must have a column named "id" whose cells are never null.
                 foreach (DataGridViewRow row in dv.Rows)
                 {
                     if (row.Cells["id"].Value.ToString() == i.ToString())
                     {
                         {
-                            // Setting NullValue changes only what empty cells display. It does not
-                            // change the row's color.
-                            row.DefaultCellStyle.NullValue = "red";
+                            row.DefaultCellStyle.BackColor = Color.Red;
 
 
                         }
@@ -2430,6 +2428,7 @@ namespace ObveVel
         /// </summary>
         private void delelteToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dv.CurrentCell == null) return;
             int i = dv.CurrentCell.RowIndex;
             if (dv.Rows.Count >= 0)
             {
@@ -2439,7 +2438,7 @@ namespace ObveVel
                 PictureBox p = new PictureBox();
                 p.Image = (Image)Properties.Resources.ResourceManager.GetObject(dv.Rows[i].Cells[0].Value.ToString());
 
-                string s = p.Image.Tag.ToString();
+                string s = Convert.ToString(p.Image?.Tag);
                 label36.Text = dv.Rows[i].Cells[1].Value.ToString();
                 label35.Text = dv.Rows[i].Cells[1].Value.ToString();
 
@@ -2457,6 +2456,40 @@ namespace ObveVel
 
                 }
 
+            }
+        }
+
+        /// <summary>
+        /// Lists a version folder's files in dv (name, path, position) and shows the folder and
+        /// the stored version in label37. A missing folder is reported and gives null.
+        /// </summary>
+        private string[] files(string folder)
+        {
+            if (!System.IO.Directory.Exists(folder))
+            {
+                MessageBox.Show("المجلد غير موجود\n" + folder, "AVISO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+            string[] found = System.IO.Directory.GetFiles(folder, "*.*", System.IO.SearchOption.AllDirectories);
+            dv.Rows.Clear();
+            for (int n = 0; n < found.Length; n++)
+            {
+                dv.Rows.Add(System.IO.Path.GetFileName(found[n]), found[n], n);
+            }
+            label37.Text = "المحفوظ " + co + "   " + folder + "   (" + found.Length + ")";
+            return found;
+        }
+
+        /// <summary>
+        /// The menus built on each press carry no captions; they get them when they are attached.
+        /// </summary>
+        private void menu_ContextMenuStripChanged(object sender, EventArgs e)
+        {
+            ContextMenuStrip menu = ((Control)sender).ContextMenuStrip;
+            string[] captions = sender == dv ? new[] { "تعديل", "حذف" } : sender == comboBox1 || sender == comboBox2 ? new[] { "تعديل" } : new[] { "تغيير الى الاساسي", "تراجع" };
+            for (int n = 0; n < menu.Items.Count && n < captions.Length; n++)
+            {
+                menu.Items[n].Text = captions[n];
             }
         }
 
