@@ -52,6 +52,7 @@ sealed class Catalog : TSql.ISchemaInfo
     int infoVersion = -1;
     Dictionary<string, Dictionary<string, SqlType>> tables = new(StringComparer.OrdinalIgnoreCase);
     HashSet<string> textFunctions = new(StringComparer.OrdinalIgnoreCase);
+    HashSet<string> views = new(StringComparer.OrdinalIgnoreCase);
     static readonly Dictionary<string, Catalog> All = new(StringComparer.OrdinalIgnoreCase);
 
     Catalog(string name, Config cfg) { Name = name; this.cfg = cfg; Path = System.IO.Path.Combine(cfg.DataDir, name + ".db"); }
@@ -67,6 +68,7 @@ sealed class Catalog : TSql.ISchemaInfo
     }
 
     public void Changed() => Interlocked.Increment(ref version);
+    public int Version => version;
 
     void EnsureCreated()
     {
@@ -76,7 +78,7 @@ sealed class Catalog : TSql.ISchemaInfo
         File.Delete(tmp);
         string script = cfg.SchemaPath != null && File.Exists(cfg.SchemaPath) ? File.ReadAllText(cfg.SchemaPath) : "";
         if (script.Length == 0) Console.Error.WriteLine($"warning: no schema file found; catalog {Name} starts empty");
-        var s = new Session(cfg, this, tmp) { Creating = true };
+        var s = new Session(cfg, this, tmp);
         try
         {
             s.Db.Exec("PRAGMA journal_mode=DELETE");
@@ -108,9 +110,11 @@ sealed class Catalog : TSql.ISchemaInfo
         {
             int v = version;
             var t = new Dictionary<string, Dictionary<string, SqlType>>(StringComparer.OrdinalIgnoreCase);
-            foreach (var row in db.Query("SELECT name FROM sqlite_master WHERE type IN ('table','view')"))
+            var vs = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (var row in db.Query("SELECT name, type FROM sqlite_master WHERE type IN ('table','view')"))
             {
                 var name = (string)row[0];
+                if ((string)row[1] == "view") vs.Add(name);
                 var cols = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
                 foreach (var c in db.Query("SELECT name, type FROM pragma_table_info(?1)", name))
                     cols[(string)c[0]] = SqlType.FromDecl(c[1] as string);
@@ -123,11 +127,12 @@ sealed class Catalog : TSql.ISchemaInfo
                     var def = Routine.Parse((string)row[1]);
                     if (def.Returns?.IsText == true) f.Add(def.Name);
                 }
-            tables = t; textFunctions = f; infoVersion = v;
+            tables = t; textFunctions = f; views = vs; infoVersion = v;
         }
     }
 
     public bool IsTable(string name) => tables.ContainsKey(name);
+    public bool IsView(string name) => views.Contains(name);
     public bool IsTextFunction(string name) => textFunctions.Contains(name);
     public bool IsTextColumn(string name, IEnumerable<string> inStatement)
     {
@@ -267,26 +272,33 @@ sealed class Session
     public bool FmtOnly, NoBrowse, NoCount, Creating;
     public int TranCount;
     readonly Dictionary<string, Routine> registered = new(StringComparer.OrdinalIgnoreCase);
-    int depth;
+    int depth, fnVersion = -1;
 
-    public Session(Config cfg, Catalog cat, string pathOverride = null)
+    public Session(Config cfg, Catalog cat, string creatingPath = null)
     {
         this.cfg = cfg;
         Cat = cat;
-        Open(pathOverride ?? cat.Path);
+        Creating = creatingPath != null;
+        Open(creatingPath ?? cat.Path);
     }
 
     void Open(string path)
     {
         Db = new Db(path, this);
-        if (!Creating && pathOverride(path)) Db.Exec("PRAGMA journal_mode=WAL");
+        if (!Creating) Db.Exec("PRAGMA journal_mode=WAL");
         Db.Exec("CREATE TABLE IF NOT EXISTS __tsql_objects (name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, definition TEXT)");
         registered.Clear();
+        fnVersion = -1;
         Cat.Refresh(Db);
-        foreach (var row in Db.Query("SELECT definition FROM __tsql_objects WHERE kind='function'")) RegisterFunction(Routine.Parse((string)row[0]));
     }
 
-    static bool pathOverride(string path) => !path.EndsWith(".new");
+    /// <summary>(Re)registers the catalog's scalar functions on this connection after any DDL.</summary>
+    void LoadFunctions()
+    {
+        if (fnVersion == Cat.Version) return;
+        fnVersion = Cat.Version;
+        foreach (var row in Db.Query("SELECT definition FROM __tsql_objects WHERE kind='function'")) RegisterFunction(Routine.Parse((string)row[0]));
+    }
 
     public void Close()
     {
@@ -305,6 +317,7 @@ sealed class Session
     {
         if (table == null) return null;
         var name = TSql.StripQualifiers(TSql.Lex(table)).LastOrDefault()?.S ?? table;
+        if (Cat.IsView(name)) name = ViewBase(name).table ?? name;
         var r = Db.Query("SELECT seq FROM sqlite_sequence WHERE name = ?1 COLLATE NOCASE", name);
         if (r.Count > 0) return r[0][0];
         return Cat.IsTable(name) ? 1L : null;
@@ -325,6 +338,7 @@ sealed class Session
     public void RunBatch(string sql, ISink sink, Frame frame = null)
     {
         var stmts = TSql.Parse(TSql.Lex(sql));
+        LoadFunctions();
         frame ??= new Frame();
         foreach (var s in stmts)
         {
@@ -338,7 +352,9 @@ sealed class Session
     {
         var f = new Frame { InProc = true };
         foreach (var kv in args) f.Vars[kv.Key] = kv.Value;
-        RunBatch(sql, sink, f);
+        bool noCount = NoCount;
+        try { RunBatch(sql, sink, f); }
+        finally { NoCount = noCount; }
     }
 
     public Routine FindRoutine(string name)
@@ -350,9 +366,11 @@ sealed class Session
     /// <summary>Runs a stored procedure; returns its RETURN status.</summary>
     public int CallProcedure(string name, List<(string name, Var value)> args, ISink sink)
     {
+        LoadFunctions();
         var p = FindRoutine(name);
         if (p == null || p.Kind != "procedure") throw new SqlError(2812, $"Could not find stored procedure '{name}'.");
         if (++depth > 32) { depth = 0; throw new SqlError(217, "Maximum stored procedure nesting level exceeded (limit 32)."); }
+        bool noCount = NoCount;
         try
         {
             var f = new Frame { InProc = true };
@@ -382,7 +400,7 @@ sealed class Session
             }
             return f.ReturnValue == null ? 0 : (int)Convert.ToInt64(f.ReturnValue, CultureInfo.InvariantCulture);
         }
-        finally { depth--; }
+        finally { depth--; NoCount = noCount; }
     }
 
     /// <summary>The rows SqlCommandBuilder.DeriveParameters reads (sys.sp_procedure_params_100_managed), from the stored definition.</summary>
@@ -463,17 +481,17 @@ sealed class Session
             case "noop": return;
             case "unsupported": throw new SqlError(50000, $"The stand-in does not support: {s}");
             case "begintran":
-                if (TranCount == 0 && !Creating) Db.Exec("BEGIN IMMEDIATE");
+                if (TranCount == 0) Db.Exec("BEGIN IMMEDIATE");
                 TranCount++;
                 return;
             case "commit":
                 if (TranCount == 0) throw new SqlError(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
-                if (--TranCount == 0 && !Creating && raw.sqlite3_get_autocommit(Db.H) == 0) Db.Exec("COMMIT");
+                if (--TranCount == 0 && raw.sqlite3_get_autocommit(Db.H) == 0) Db.Exec("COMMIT");
                 return;
             case "rollback":
                 if (TranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
                 TranCount = 0;
-                if (!Creating && raw.sqlite3_get_autocommit(Db.H) == 0) Db.Exec("ROLLBACK");
+                if (raw.sqlite3_get_autocommit(Db.H) == 0) Db.Exec("ROLLBACK");
                 return;
             case "set": SetOption(s.T); return;
             case "use":
@@ -603,6 +621,10 @@ sealed class Session
             var sel = TSql.Rewrite(t.Skip(asAt + 1).ToList(), Ctx(new Frame())).Sql;
             if (replace) Db.Exec($"DROP VIEW IF EXISTS \"{name}\"");
             Db.Exec($"CREATE VIEW \"{name}\"{(cols != null ? " (" + cols + ")" : "")} AS {sel}");
+            int from = t.FindIndex(asAt, x => x.Is("FROM"));
+            bool simple = from > 0 && !t.Skip(asAt).Any(x => x.Is("DISTINCT") || x.Is("UNION") || x.Is("GROUP"))
+                && !t.Skip(from).Any(x => x.Is("JOIN") || x.IsOp(",") || x.IsOp("("));
+            if (simple) WritableView(name);
             Cat.Changed();
             return;
         }
@@ -613,6 +635,73 @@ sealed class Session
         Db.Query("INSERT OR REPLACE INTO __tsql_objects (name, kind, definition) VALUES (?1, ?2, ?3)", def.Name, def.Kind, def.Definition);
         if (def.Kind == "function") RegisterFunction(def);
         Cat.Changed();
+    }
+
+    /// <summary>The one base table under a view and its columns (view column → base column, or null for expressions).</summary>
+    (string table, List<(string view, string col)> cols) ViewBase(string view)
+    {
+        if (raw.sqlite3_prepare_v2(Db.H, $"SELECT * FROM \"{view}\"", out var st) != raw.SQLITE_OK) { st.Dispose(); return (null, null); }
+        using (st)
+        {
+            string table = null;
+            var cols = new List<(string, string)>();
+            for (int i = 0; i < raw.sqlite3_column_count(st); i++)
+            {
+                var tn = raw.sqlite3_column_table_name(st, i).utf8_to_string();
+                var on = raw.sqlite3_column_origin_name(st, i).utf8_to_string();
+                if (tn != null) { if (table != null && !table.Equals(tn, StringComparison.OrdinalIgnoreCase)) return (null, null); table = tn; }
+                cols.Add((raw.sqlite3_column_name(st, i).utf8_to_string(), on));
+            }
+            return (table, cols);
+        }
+    }
+
+    /// <summary>SQL Server writes through a view over one table; SQLite needs INSTEAD OF triggers for that.</summary>
+    void WritableView(string view)
+    {
+        var (table, cols) = ViewBase(view);
+        if (table == null) return;
+        var info = Db.Query("SELECT name, dflt_value, pk FROM pragma_table_info(?1)", table);
+        string Q(string n) => "\"" + n.Replace("\"", "\"\"") + "\"";
+        var byBase = cols.Where(c => c.col != null).GroupBy(c => c.col, StringComparer.OrdinalIgnoreCase).ToList();
+        var ins = new List<string>(); var vals = new List<string>(); var sets = new List<string>();
+        foreach (var g in byBase)
+        {
+            var first = g.First().view;
+            var dflt = info.FirstOrDefault(r => ((string)r[0]).Equals(g.Key, StringComparison.OrdinalIgnoreCase))?[1] as string;
+            ins.Add(Q(g.Key));
+            vals.Add(dflt != null ? $"coalesce(NEW.{Q(first)}, {dflt})" : $"NEW.{Q(first)}");
+            string e = $"NEW.{Q(first)}";
+            foreach (var other in g.Skip(1)) e = $"CASE WHEN NEW.{Q(other.view)} IS NOT OLD.{Q(other.view)} THEN NEW.{Q(other.view)} ELSE {e} END";
+            sets.Add($"{Q(g.Key)} = {e}");
+        }
+        Db.Exec($"CREATE TRIGGER {Q(view + "__insert")} INSTEAD OF INSERT ON {Q(view)} BEGIN INSERT INTO {Q(table)} ({string.Join(", ", ins)}) VALUES ({string.Join(", ", vals)}); END");
+        var pk = info.Where(r => (long)r[2] == 1).Select(r => (string)r[0]).ToList();
+        if (pk.Count != 1) return;
+        var pkView = cols.FirstOrDefault(c => c.col != null && c.col.Equals(pk[0], StringComparison.OrdinalIgnoreCase)).view;
+        if (pkView == null) return;
+        Db.Exec($"CREATE TRIGGER {Q(view + "__update")} INSTEAD OF UPDATE ON {Q(view)} BEGIN UPDATE {Q(table)} SET {string.Join(", ", sets)} WHERE {Q(pk[0])} = OLD.{Q(pkView)}; END");
+        Db.Exec($"CREATE TRIGGER {Q(view + "__delete")} INSTEAD OF DELETE ON {Q(view)} BEGIN DELETE FROM {Q(table)} WHERE {Q(pk[0])} = OLD.{Q(pkView)}; END");
+    }
+
+    /// <summary>INSERT INTO t VALUES (...) without a column list: SQL Server leaves the identity column out.</summary>
+    List<Tok> InsertColumns(List<Tok> t)
+    {
+        if (t.Count < 4 || !t[0].Is("INSERT")) return t;
+        int i = t[1].Is("INTO") ? 2 : 1;
+        if (i + 1 >= t.Count || !t[i].IsName || !t[i + 1].Is("VALUES")) return t;
+        var table = t[i].S;
+        if (Cat.IsView(table)) return t;
+        var cols = Db.Query("SELECT name, pk FROM pragma_table_info(?1)", table);
+        var ident = cols.Where(c => (long)c[1] == 1).Select(c => (string)c[0])
+            .FirstOrDefault(c => raw.sqlite3_table_column_metadata(Db.H, "main", table, c, out _, out _, out _, out _, out int ai) == raw.SQLITE_OK && ai != 0);
+        if (ident == null) return t;
+        var r = t.Take(i + 1).ToList();
+        r.Add(new Tok(T.Op, "("));
+        foreach (var c in cols.Select(c => (string)c[0]).Where(c => c != ident)) { if (r[^1].K != T.Op || r[^1].S != "(") r.Add(new Tok(T.Op, ",")); r.Add(new Tok(T.QId, c)); }
+        r.Add(new Tok(T.Op, ")"));
+        r.AddRange(t.Skip(i + 1));
+        return r;
     }
 
     void RegisterFunction(Routine fn)
@@ -714,7 +803,7 @@ sealed class Session
             }
             else { rw = TSql.Rewrite(toks, ctx); sql = rw.Sql; }
         }
-        else { rw = TSql.Rewrite(toks, ctx); sql = rw.Sql; }
+        else { rw = TSql.Rewrite(InsertColumns(TSql.StripQualifiers(toks)), ctx); sql = rw.Sql; }
 
         bool isSelect = first.Is("SELECT") || first.Is("WITH") || first.IsOp("(");
         bool dml = first.Is("INSERT") || first.Is("UPDATE") || first.Is("DELETE") || first.Is("TRUNCATE") || first.Is("MERGE");
@@ -753,12 +842,15 @@ sealed class Session
                 sink.Result(Describe(st, nc, rows, rw));
                 return;
             }
+            long before = raw.sqlite3_total_changes(Db.H);
             int rc2 = raw.sqlite3_step(st);
             if (rc2 != raw.SQLITE_DONE && rc2 != raw.SQLITE_ROW) throw Map(raw.sqlite3_errmsg(Db.H).utf8_to_string(), sql);
             if (dml)
             {
                 ushort cmd = (ushort)(first.Is("INSERT") ? 0xC3 : first.Is("UPDATE") ? 0xC5 : 0xC4);
-                sink.Count(cmd, raw.sqlite3_changes(Db.H));
+                var target = TSql.StripQualifiers(toks).Skip(1).FirstOrDefault(x => x.IsName && !x.Is("INTO") && !x.Is("FROM") && !x.Is("TOP"));
+                long n = target != null && Cat.IsView(target.S) ? raw.sqlite3_total_changes(Db.H) - before : raw.sqlite3_changes(Db.H);
+                sink.Count(cmd, n);
             }
             else Cat.Changed();
         }
@@ -897,7 +989,11 @@ sealed class Session
         }
         string restSql = rest.Count > 0 ? TSql.Rewrite(rest, ctx).Sql : "";
         if (identity) return $"\"{name}\" INTEGER PRIMARY KEY AUTOINCREMENT {restSql}".TrimEnd();
-        string coll = type?.K is Kind.Date or Kind.DateTime or Kind.Time ? " COLLATE TSDATE" : type?.K == Kind.NVarChar ? " COLLATE TSTEXT" : "";
+        string coll = type?.K switch
+        {
+            Kind.Date => " COLLATE TSDATE", Kind.DateTime => " COLLATE TSDATETIME", Kind.Time => " COLLATE TSTIME",
+            Kind.NVarChar => " COLLATE TSTEXT", _ => ""
+        };
         return $"\"{name}\" {decl}{(pk ? " PRIMARY KEY" : "")}{coll} {restSql}".TrimEnd();
     }
 
@@ -934,8 +1030,13 @@ sealed class Session
         if (sql != null) Console.Error.WriteLine($"sqlite: {msg}\n  in: {sql}");
         string After(string p) => msg[(msg.IndexOf(p, StringComparison.Ordinal) + p.Length)..].Trim();
         if (msg.StartsWith("no such table:")) return new SqlError(208, $"Invalid object name '{After(":").Replace("main.", "")}'.");
+        if (msg.StartsWith("ambiguous column name:")) return new SqlError(209, $"Ambiguous column name '{After(":")}'.");
         if (msg.StartsWith("no such column:")) return new SqlError(207, $"Invalid column name '{After(":")}'.");
         if (msg.StartsWith("no such function:")) return new SqlError(195, $"'{After(":")}' is not a recognized built-in function name.");
+        if (msg == "incomplete input") return new SqlError(102, "Incorrect syntax near the end of the batch.");
+        if (msg.StartsWith("Conversion failed when converting the")) return new SqlError(245, msg);
+        if (msg.StartsWith("Conversion failed when converting date")) return new SqlError(241, msg);
+        if (msg.StartsWith("Error converting data type")) return new SqlError(8114, msg);
         if (msg.Contains("syntax error") && msg.StartsWith("near \"")) return new SqlError(102, $"Incorrect syntax near '{msg[6..msg.IndexOf('"', 6)]}'.");
         if (msg.StartsWith("UNIQUE constraint failed:"))
         {

@@ -105,7 +105,7 @@ static class Dates
         return null;
     }
 
-    // sort keys for the TSDATE collation, cached
+    // sort keys for the date/time collations, cached
     static readonly Dictionary<string, long> Keys = new();
     static long Key(string s)
     {
@@ -119,12 +119,18 @@ static class Dates
         }
     }
 
-    /// <summary>Collation of date/datetime/time columns: compares what the texts mean, so '2024-01-05',
-    /// '2024-01-05 00:00:00', '2024/1/5' and '05/01/2024' are equal.</summary>
-    public static int Compare(string a, string b)
+    /// <summary>Collations of date / datetime / time columns: compare what the texts mean, so '2024-01-05',
+    /// '2024/1/5' and '05/01/2024' are equal. A date column compares days only and a time column the time
+    /// of day only, as SQL Server keeps nothing else in them (a DateTime written to a date column keeps
+    /// its time here, unseen).</summary>
+    public static int CompareDateTime(string a, string b) => Cmp(a, b, k => k);
+    public static int CompareDate(string a, string b) => Cmp(a, b, k => k - k % TimeSpan.TicksPerDay);
+    public static int CompareTime(string a, string b) => Cmp(a, b, k => k % TimeSpan.TicksPerDay);
+
+    static int Cmp(string a, string b, Func<long, long> part)
     {
         long ka = Key(a), kb = Key(b);
-        if (ka != long.MinValue && kb != long.MinValue) return ka.CompareTo(kb);
+        if (ka != long.MinValue && kb != long.MinValue) return part(ka).CompareTo(part(kb));
         if (ka != long.MinValue) return -1;
         if (kb != long.MinValue) return 1;
         return string.CompareOrdinal(a, b);
@@ -312,7 +318,9 @@ static class Builtins
     /// <summary>Registers the T-SQL functions and the collations on one SQLite connection.</summary>
     public static void Register(SqliteConnection c, Func<string, object> identCurrent)
     {
-        c.CreateCollation("TSDATE", Dates.Compare);
+        c.CreateCollation("TSDATE", Dates.CompareDate);
+        c.CreateCollation("TSDATETIME", Dates.CompareDateTime);
+        c.CreateCollation("TSTIME", Dates.CompareTime);
         c.CreateCollation("TSTEXT", CompareText);
         c.CreateFunction<string, object, object, object>("ts_convert", Convert_);
         c.CreateFunction<object, object>("ts_len", v => IsNull(v) ? null : (object)(long)ToText(v).TrimEnd(' ').Length);

@@ -211,7 +211,8 @@ static class TSql
     static Stmt ParseOne(List<Tok> toks, ref int pos)
     {
         var t = toks[pos];
-        Tok Next(int k) => pos + k < toks.Count ? toks[pos + k] : null;
+        int at = pos;
+        Tok Next(int k) => at + k < toks.Count ? toks[at + k] : null;
         if (t.Is("BEGIN"))
         {
             var nx = Next(1);
@@ -234,7 +235,7 @@ static class TSql
         if (t.Is("COMMIT") || t.Is("ROLLBACK"))
         {
             pos++;
-            var nx = Next(0);
+            var nx = Next(1);
             if (nx != null && (nx.Is("TRAN") || nx.Is("TRANSACTION") || nx.Is("WORK"))) pos++;
             SkipTranName(toks, ref pos);
             return new Stmt { Kind = t.Is("COMMIT") ? "commit" : "rollback" };
@@ -322,6 +323,7 @@ static class TSql
                     }
                     else if (t.Is("SET")) { if (!isUpdate || seenSet) break; seenSet = true; }
                     else if ((t.Is("DELETE") || t.Is("UPDATE") || t.Is("INSERT")) && prev.Is("ON")) { }
+                    else if (t.Is("IF") && pos + 1 < toks.Count && toks[pos + 1].IsOp("(") && (prev.K == T.Op || prev.Is("SELECT") || prev.Is("THEN") || prev.Is("ELSE") || prev.Is("WHEN"))) { }
                     else if (t.Is("IF") && (prev.Is("TABLE") || prev.Is("VIEW") || prev.Is("INDEX") || prev.Is("TRIGGER"))) { }
                     else break;
                 }
@@ -414,7 +416,7 @@ static class TSql
     }
 
     static string TypeText(List<Tok> t, int from, int to)
-        => string.Concat(t.Skip(from).Take(to - from).Select(x => x.K == T.Str ? x.S : x.S)).ToLowerInvariant();
+        => string.Concat(t.Skip(from).Take(to - from).Select(x => x.S)).ToLowerInvariant();
 
     public sealed class Ctx
     {
@@ -664,10 +666,9 @@ static class TSql
             {
                 var p = t[b - 2];
                 if (p.Is("AS")) { alias = true; exprEnd = b - 2; }
-                else if (p.IsOp(")") || p.K is T.Num or T.Str or T.Var || (p.IsName && !(b - 3 >= a && t[b - 3].IsOp(".")) && len == 2) || (p.IsName && len > 2 && !t[b - 3].IsOp(".")))
+                else if ((p.IsOp(")") || p.K is T.Num or T.Str or T.Var || p.IsName) && !t[b - 2].IsOp("."))
                 { alias = true; exprEnd = b - 1; }
             }
-            if (!alias && t[a].IsOp("") == false && len >= 3 && t[a].K == T.Var && t[a + 1].IsOp("=")) alias = true; // @v = expr is handled elsewhere
             bool plainColumn = true;
             for (int j = a; j < exprEnd; j++)
                 if (!((j - a) % 2 == 0 ? t[j].IsName : t[j].IsOp("."))) plainColumn = false;

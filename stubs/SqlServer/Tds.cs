@@ -77,7 +77,7 @@ sealed class TdsSink : ISink
         foreach (var c in rs.Cols)
         {
             w.U32(0);
-            int flags = (c.Nullable ? 0x01 : 0) | ((c.Table > 0 && c.Updatable ? 1 : 0) << 2) | (c.Identity ? 0x10 : 0) | (c.Table == 0 && rs.Browse ? 0x20 : 0);
+            int flags = (c.Nullable ? 0x01 : 0) | (c.Table > 0 && c.Updatable ? 0x08 : 0) | (c.Identity ? 0x10 : 0) | (c.Table == 0 && rs.Browse ? 0x20 : 0);
             w.U16(flags);
             TypeInfo(c.Type);
             w.BVarChar(c.Name);
@@ -101,7 +101,7 @@ sealed class TdsSink : ISink
         foreach (var row in rs.Rows)
         {
             w.B(0xD1);
-            for (int i = 0; i < rs.Cols.Count; i++) Value(rs.Cols[i].Type, row[i]);
+            for (int i = 0; i < rs.Cols.Count; i++) Value(rs.Cols[i].Type, row[i], !rs.Cols[i].Nullable);
         }
         w.Done(DoneToken, (ushort)(s.NoCount ? 0 : 0x10), 0xC1, rs.Rows.Count);
     }
@@ -125,6 +125,8 @@ sealed class TdsSink : ISink
         }
     }
 
+    static decimal Pow10(int n) { decimal r = 1; for (int i = 0; i < n; i++) r *= 10; return r; }
+
     static byte DecLen(byte p) => p <= 9 ? (byte)5 : p <= 19 ? (byte)9 : p <= 28 ? (byte)13 : (byte)17;
 
     static long? AsLong(object v) => v switch
@@ -146,7 +148,9 @@ sealed class TdsSink : ISink
         _ => null
     };
 
-    void Value(SqlType t, object v)
+    /// <summary>One value of a ROW. For a NOT NULL column the client expects the fixed-length
+    /// type (INT4, BIT, FLT8, DATETIME: no length byte), for a nullable one the N-type.</summary>
+    void Value(SqlType t, object v, bool fixedLen)
     {
         switch (t.K)
         {
@@ -154,44 +158,53 @@ sealed class TdsSink : ISink
             {
                 var l = AsLong(v);
                 int size = t.K == Kind.Int ? 4 : t.K == Kind.SmallInt ? 2 : 8;
-                if (l == null) { w.B(0); return; }
-                w.B((byte)size);
+                if (l == null) { if (!fixedLen) { w.B(0); return; } l = 0; }
+                if (!fixedLen) w.B((byte)size);
                 if (size == 2) w.U16((short)l.Value); else if (size == 4) w.I32((int)l.Value); else w.I64(l.Value);
                 return;
             }
             case Kind.Bit:
             {
                 long? l = v is string s && bool.TryParse(s, out var b) ? (b ? 1 : 0) : AsLong(v);
-                if (l == null) { w.B(0); return; }
-                w.B(1); w.B((byte)(l != 0 ? 1 : 0));
+                if (l == null) { if (!fixedLen) { w.B(0); return; } l = 0; }
+                if (!fixedLen) w.B(1);
+                w.B((byte)(l != 0 ? 1 : 0));
                 return;
             }
             case Kind.Float:
             {
                 var d = AsDouble(v);
-                if (d == null) { w.B(0); return; }
-                w.B(8); w.I64(BitConverter.DoubleToInt64Bits(d.Value));
+                if (d == null) { if (!fixedLen) { w.B(0); return; } d = 0; }
+                if (!fixedLen) w.B(8);
+                w.I64(BitConverter.DoubleToInt64Bits(d.Value));
                 return;
             }
             case Kind.Decimal:
             {
                 var d = AsDouble(v);
                 if (d == null) { w.B(0); return; }
-                decimal m;
-                try { m = v is decimal dm ? dm : v is long lv ? lv : (decimal)d.Value; }
+                BigInteger big;
+                bool neg;
+                try
+                {
+                    decimal m = v is decimal dm ? dm : v is long lv ? lv : (decimal)d.Value;
+                    m = Math.Round(m, Math.Min((int)t.Scale, 28), MidpointRounding.AwayFromZero);
+                    neg = m < 0;
+                    big = new BigInteger(decimal.Truncate(Math.Abs(m) * Pow10(Math.Min((int)t.Scale, 28))));
+                    if (t.Scale > 28) big *= BigInteger.Pow(10, t.Scale - 28);
+                }
                 catch (OverflowException) { w.B(0); return; }
-                m = Math.Round(m, Math.Min((int)t.Scale, 28), MidpointRounding.AwayFromZero);
-                var big = new BigInteger(Math.Abs(m)) * BigInteger.Pow(10, t.Scale) + new BigInteger((Math.Abs(m) - decimal.Truncate(Math.Abs(m))) * (decimal)Math.Pow(10, Math.Min((int)t.Scale, 28)));
                 byte len = DecLen(t.Prec);
                 var bytes = new byte[len - 1];
                 var raw = big.ToByteArray(isUnsigned: true, isBigEndian: false);
                 Array.Copy(raw, bytes, Math.Min(raw.Length, bytes.Length));
-                w.B(len); w.B((byte)(m < 0 ? 0 : 1)); w.Raw(bytes);
+                w.B(len); w.B((byte)(neg ? 0 : 1)); w.Raw(bytes);
                 return;
             }
             case Kind.Date: case Kind.DateTime: case Kind.Time:
             {
                 DateTime? d = v is TimeSpan ts0 ? new DateTime(1900, 1, 1).Add(ts0) : (DateTime?)Dates.ToDateTime(v is double or long ? null : v);
+                if (d == null && fixedLen && t.K == Kind.DateTime) d = new DateTime(1900, 1, 1);
                 if (d == null) { w.B(0); return; }
                 var dt = d.Value;
                 if (t.K == Kind.Date)
@@ -210,7 +223,8 @@ sealed class TdsSink : ISink
                     int days = (int)(dt.Date - new DateTime(1900, 1, 1)).TotalDays;
                     long t300 = (long)Math.Round(dt.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond);
                     if (t300 >= 300L * 86400) { days++; t300 = 0; }
-                    w.B(8); w.I32(days); w.U32((uint)t300);
+                    if (!fixedLen) w.B(8);
+                    w.I32(days); w.U32((uint)t300);
                 }
                 return;
             }
@@ -293,7 +307,7 @@ sealed class TdsReader
                 object v = n switch { 0 => null, 4 => (double)BitConverter.Int32BitsToSingle(I32()), _ => BitConverter.Int64BitsToDouble(I64()) };
                 return (v, SqlType.Of(Kind.Float));
             }
-            case 0x6A: case 0x6C: case 0x37: case 0x3F: // DECIMALN / NUMERICN
+            case 0x6A: case 0x6C: // DECIMALN / NUMERICN
             {
                 B(); byte prec = B(), scale = B();
                 int n = B();
@@ -314,7 +328,6 @@ sealed class TdsReader
             case 0x6F: case 0x3D: case 0x3A: // DATETIMN / DATETIME / DATETIM4
             {
                 int n = type == 0x3D ? 8 : type == 0x3A ? 4 : (B() > 0 ? B() : 0);
-                if (type == 0x6F) { }
                 if (n == 0) return (null, SqlType.Of(Kind.DateTime));
                 if (n == 4) { int days = U16(), mins = U16(); return (new DateTime(1900, 1, 1).AddDays(days).AddMinutes(mins), SqlType.Of(Kind.DateTime)); }
                 int dd = I32(); uint t300 = U32();
@@ -384,6 +397,7 @@ sealed class TdsReader
 /// <summary>One client connection: reads requests, answers them.</summary>
 sealed class TdsConnection
 {
+    static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_TRACE") == "1";
     readonly Stream net;
     readonly Config cfg;
     int packetSize = 4096;
@@ -422,7 +436,6 @@ sealed class TdsConnection
             }
         }
         catch (IOException) { }
-        catch (EndOfStreamException) { }
         catch (Exception e) { Console.Error.WriteLine($"connection error: {e}"); }
         finally
         {
@@ -575,7 +588,7 @@ sealed class TdsConnection
     static SqlError AsSqlError(Exception e)
     {
         if (e is SqlError se) return se;
-        if (e is SqliteErrorLike) return new SqlError(50000, e.Message);
+        if (e is Microsoft.Data.Sqlite.SqliteException) return new SqlError(50000, e.Message);
         Console.Error.WriteLine($"internal error: {e}");
         return new SqlError(50000, e.InnerException?.Message ?? e.Message);
     }
@@ -584,6 +597,7 @@ sealed class TdsConnection
     {
         int p = SkipHeaders(d);
         var sql = Encoding.Unicode.GetString(d, p, d.Length - p);
+        if (Trace) Console.Error.WriteLine($"batch: {sql}");
         var w = new TokenWriter();
         var sink = new TdsSink(w, session);
         try
@@ -629,6 +643,7 @@ sealed class TdsConnection
             }
             catch (SqlError e) { readError = e; r.Pos = d.Length; }
             if (r.More) r.B(); // batch separator
+            if (Trace) Console.Error.WriteLine($"rpc: {name} " + string.Join(", ", args.Select(a => $"{a.name}={a.value.Value}")));
             var sink = new TdsSink(w, session) { InProc = true };
             var proc = TSql.StripQualifiers(TSql.Lex(name)).LastOrDefault()?.S ?? name;
             try
@@ -669,6 +684,3 @@ sealed class TdsConnection
         Send(w);
     }
 }
-
-/// <summary>Marker for exceptions whose message is already fit for the client.</summary>
-interface SqliteErrorLike { }
