@@ -47,6 +47,15 @@ namespace ObveVel
             this.labelX5 = new DevComponents.DotNetBar.LabelX();
             this.buttonX4 = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
+            this.dt1.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dt1.Location = new System.Drawing.Point(12, 12);
+            this.dt1.Size = new System.Drawing.Size(160, 23);
+            this.labelX5.Location = new System.Drawing.Point(12, 40);
+            this.labelX5.Size = new System.Drawing.Size(160, 23);
+            this.labelX5.Text = "اليوم";
+            this.buttonX4.Location = new System.Drawing.Point(12, 68);
+            this.buttonX4.Size = new System.Drawing.Size(160, 30);
+            this.buttonX4.Text = "موافق";
             this.dt1.Name = "dt1";
             this.labelX5.Name = "labelX5";
             this.buttonX4.Name = "buttonX4";
@@ -54,6 +63,12 @@ namespace ObveVel
             this.Controls.Add(this.dt1);
             this.Controls.Add(this.labelX5);
             this.Controls.Add(this.buttonX4);
+            this.ClientSize = new System.Drawing.Size(184, 110);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "اختيار اليوم";
             this.Name = "DateFilterForm";
             this.Load += new System.EventHandler(this.dat_hgz_Load);
             this.ResumeLayout(false);

@@ -1,5 +1,7 @@
 using DevComponents.DotNetBar;
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -32,6 +34,7 @@ namespace ObveVel
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column9;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column35;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column6;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column7;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column8;
@@ -45,6 +48,9 @@ namespace ObveVel
         public DebitReportForm()
         {
             InitializeComponent();
+            DataSet accounts = AppHelpers.LoadData2("select 0 as id, N'' as name union all select id, name from Patient order by name");
+            if (accounts.Tables.Count > 0)
+                dr.DataSource = accounts.Tables[0];
         }
 
         private void frm_dr_hsab_Load(object sender, EventArgs e)
@@ -77,9 +83,35 @@ namespace ObveVel
 
                 dt.MaxDate = Convert.ToDateTime(ReportFilterForm.EndDateText);
             }
+            dv.DataSource = statement(Convert.ToInt64(dr.SelectedValue.ToString()));
 
             txt1.Text = dv.Rows.Cast<DataGridViewRow>().Sum(t => Convert.ToInt64(t.Cells["Column9"].Value)).ToString();
             txt2.Text = dv.Rows.Cast<DataGridViewRow>().Sum(t => Convert.ToInt64(t.Cells["Column35"].Value)).ToString();
+        }
+
+        /// <summary>
+        /// The account's treatments (debit) and payments (credit, received) from the filter's first
+        /// to its last day; the filter's item (pyan) keeps 0 treatments, 1 both, 2 payments.
+        /// </summary>
+        private DataTable statement(long account)
+        {
+            DataTable t = new DataTable();
+            using (SqlDataAdapter da = new SqlDataAdapter("select id, [date], isnull(price, 0) as b, 0.0 as s, 0.0 as wasel, treatment as byan, N'علاج' as kind from ToothTreatment where patientid = @id and [date] >= @from and [date] < @to and @pyan <> 2"
+                + " union all select id, [date], 0.0, isnull(amount, 0), isnull(amount, 0), notes, N'دفعة' from ToothPayment where patientid = @id and [date] >= @from and [date] < @to and @pyan <> 0 order by [date]", Program.ConSTR))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@id", account);
+                da.SelectCommand.Parameters.AddWithValue("@from", Convert.ToDateTime(ReportFilterForm.StartDateText));
+                da.SelectCommand.Parameters.AddWithValue("@to", Convert.ToDateTime(ReportFilterForm.EndDateText).AddDays(1));
+                da.SelectCommand.Parameters.AddWithValue("@pyan", Convert.ToInt32(ReportFilterForm.pyan));
+                da.Fill(t);
+            }
+            return t;
+        }
+
+        private void dr_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (IsHandleCreated)
+                frm_dr_hsab_Load(sender, e);
         }
 
         private void buttonX1_Click(object sender, EventArgs e)
@@ -178,6 +210,7 @@ namespace ObveVel
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column35 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -188,6 +221,85 @@ namespace ObveVel
             this.wasel = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.safy = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.SuspendLayout();
+            this.labelX10.Location = new System.Drawing.Point(12, 15);
+            this.labelX10.Size = new System.Drawing.Size(60, 23);
+            this.labelX10.Text = "المريض";
+            this.dr.DisplayMember = "name";
+            this.dr.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.dr.Location = new System.Drawing.Point(76, 12);
+            this.dr.Size = new System.Drawing.Size(220, 23);
+            this.dr.ValueMember = "id";
+            this.dr.SelectedIndexChanged += new System.EventHandler(this.dr_SelectedIndexChanged);
+            this.labelX2.Location = new System.Drawing.Point(306, 15);
+            this.labelX2.Size = new System.Drawing.Size(60, 23);
+            this.labelX2.Text = "حتى تاريخ";
+            this.dt.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dt.Location = new System.Drawing.Point(370, 12);
+            this.dt.Size = new System.Drawing.Size(120, 23);
+            this.buttonX3.Location = new System.Drawing.Point(500, 9);
+            this.buttonX3.Size = new System.Drawing.Size(90, 29);
+            this.buttonX3.Text = "اختيار";
+            this.buttonX1.Location = new System.Drawing.Point(600, 9);
+            this.buttonX1.Size = new System.Drawing.Size(90, 29);
+            this.buttonX1.Text = "موافق";
+            this.dv.AllowUserToAddRows = false;
+            this.dv.AutoGenerateColumns = false;
+            this.dv.Location = new System.Drawing.Point(12, 46);
+            this.dv.ReadOnly = true;
+            this.dv.Size = new System.Drawing.Size(760, 300);
+            this.Column1.DataPropertyName = "id";
+            this.Column1.HeaderText = "الرقم";
+            this.Column2.DataPropertyName = "date";
+            this.Column2.HeaderText = "التاريخ";
+            this.Column9.DataPropertyName = "b";
+            this.Column9.HeaderText = "مدين";
+            this.Column35.DataPropertyName = "s";
+            this.Column35.HeaderText = "دائن";
+            this.Column6.DataPropertyName = "wasel";
+            this.Column6.HeaderText = "المقبوض";
+            this.Column7.DataPropertyName = "byan";
+            this.Column7.HeaderText = "البيان";
+            this.Column8.DataPropertyName = "kind";
+            this.Column8.HeaderText = "النوع";
+            this.a1.Location = new System.Drawing.Point(12, 357);
+            this.a1.Size = new System.Drawing.Size(60, 23);
+            this.a1.Text = "مدين";
+            this.txt1.Location = new System.Drawing.Point(76, 354);
+            this.txt1.ReadOnly = true;
+            this.txt1.Size = new System.Drawing.Size(110, 23);
+            this.a2.Location = new System.Drawing.Point(196, 357);
+            this.a2.Size = new System.Drawing.Size(60, 23);
+            this.a2.Text = "دائن";
+            this.txt2.Location = new System.Drawing.Point(260, 354);
+            this.txt2.ReadOnly = true;
+            this.txt2.Size = new System.Drawing.Size(110, 23);
+            this.labelX4.Location = new System.Drawing.Point(380, 357);
+            this.labelX4.Size = new System.Drawing.Size(60, 23);
+            this.labelX4.Text = "المقبوض";
+            this.wasel.Location = new System.Drawing.Point(444, 354);
+            this.wasel.ReadOnly = true;
+            this.wasel.Size = new System.Drawing.Size(110, 23);
+            this.labelX5.Location = new System.Drawing.Point(12, 389);
+            this.labelX5.Size = new System.Drawing.Size(90, 23);
+            this.labelX5.Text = "الرصيد السابق";
+            this.baqy.Location = new System.Drawing.Point(106, 386);
+            this.baqy.ReadOnly = true;
+            this.baqy.Size = new System.Drawing.Size(110, 23);
+            this.labelX6.Location = new System.Drawing.Point(226, 389);
+            this.labelX6.Size = new System.Drawing.Size(60, 23);
+            this.labelX6.Text = "الصافي";
+            this.safy.Location = new System.Drawing.Point(290, 386);
+            this.safy.ReadOnly = true;
+            this.safy.Size = new System.Drawing.Size(110, 23);
+            this.labelX3.Location = new System.Drawing.Point(410, 389);
+            this.labelX3.Size = new System.Drawing.Size(60, 23);
+            this.labelX3.Text = "الفرق";
+            this.mplg.Location = new System.Drawing.Point(474, 386);
+            this.mplg.ReadOnly = true;
+            this.mplg.Size = new System.Drawing.Size(110, 23);
+            this.labelX1.Visible = false;
+            this.srf.Visible = false;
+            this.a1_1.Visible = false;
             this.dr.Name = "dr";
             this.labelX10.Name = "labelX10";
             this.buttonX3.Name = "buttonX3";
@@ -213,6 +325,7 @@ namespace ObveVel
             this.Column1.Name = "Column1";
             this.Column2.Name = "Column2";
             this.Column9.Name = "Column9";
+            this.Column35.Name = "Column35";
             this.Column6.Name = "Column6";
             this.Column7.Name = "Column7";
             this.Column8.Name = "Column8";
@@ -220,6 +333,7 @@ namespace ObveVel
                 this.Column1,
                 this.Column2,
                 this.Column9,
+                this.Column35,
                 this.Column6,
                 this.Column7,
                 this.Column8});
@@ -253,6 +367,10 @@ namespace ObveVel
             this.Controls.Add(this.baqy);
             this.Controls.Add(this.wasel);
             this.Controls.Add(this.safy);
+            this.ClientSize = new System.Drawing.Size(784, 422);
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.Text = "كشف حساب مريض";
             this.Name = "DebitReportForm";
             this.Load += new System.EventHandler(this.frm_dr_hsab_Load);
             this.ResumeLayout(false);

@@ -58,6 +58,31 @@ namespace ObveVel
             this.comboBox2 = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
             this.SuspendLayout();
+            this.labelX5.Location = new System.Drawing.Point(12, 15);
+            this.labelX5.Size = new System.Drawing.Size(50, 23);
+            this.labelX5.Text = "من";
+            this.dat1.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dat1.Location = new System.Drawing.Point(66, 12);
+            this.dat1.Size = new System.Drawing.Size(140, 23);
+            this.labelX1.Location = new System.Drawing.Point(12, 47);
+            this.labelX1.Size = new System.Drawing.Size(50, 23);
+            this.labelX1.Text = "الى";
+            this.dat2.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dat2.Location = new System.Drawing.Point(66, 44);
+            this.dat2.Size = new System.Drawing.Size(140, 23);
+            this.labelX2.Location = new System.Drawing.Point(12, 79);
+            this.labelX2.Size = new System.Drawing.Size(50, 23);
+            this.labelX2.Text = "البيان";
+            this.comboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox2.Items.AddRange(new object[] {
+            "العلاجات",
+            "الكل",
+            "المدفوعات"});
+            this.comboBox2.Location = new System.Drawing.Point(66, 76);
+            this.comboBox2.Size = new System.Drawing.Size(140, 23);
+            this.buttonX4.Location = new System.Drawing.Point(66, 110);
+            this.buttonX4.Size = new System.Drawing.Size(140, 30);
+            this.buttonX4.Text = "موافق";
             this.buttonX4.Name = "buttonX4";
             this.buttonX4.Click += new System.EventHandler(this.buttonX4_Click);
             this.dat1.Name = "dat1";
@@ -73,6 +98,12 @@ namespace ObveVel
             this.Controls.Add(this.dat2);
             this.Controls.Add(this.comboBox2);
             this.Controls.Add(this.labelX2);
+            this.ClientSize = new System.Drawing.Size(224, 152);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "كشف حساب";
             this.Name = "ReportFilterForm";
             this.Load += new System.EventHandler(this.egraa_Load);
             this.ResumeLayout(false);

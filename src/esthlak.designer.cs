@@ -199,6 +199,7 @@ namespace ObveVel
             this.snfComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.snfComboBox.Location = new System.Drawing.Point(532, 12);
             this.snfComboBox.Size = new System.Drawing.Size(130, 23);
+            this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateTimePicker1.Location = new System.Drawing.Point(670, 12);
             this.dateTimePicker1.ShowCheckBox = true;
             this.dateTimePicker1.Size = new System.Drawing.Size(140, 23);

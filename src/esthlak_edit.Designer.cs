@@ -87,6 +87,7 @@ namespace ObveVel
             this.label7.Location = new System.Drawing.Point(12, 207);
             this.label7.Size = new System.Drawing.Size(80, 23);
             this.label7.Text = "التاريخ";
+            this.tarikh.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.tarikh.Location = new System.Drawing.Point(98, 204);
             this.tarikh.Name = "tarikh";
             this.tarikh.Size = new System.Drawing.Size(220, 23);

@@ -8,8 +8,8 @@ using DevComponents.DotNetBar;
 namespace ObveVel
 {
     /// <summary>
-    /// The daily expenses: entered on the navigator's new row (amount, currency, recipient,
-    /// notes, date), listed, searched by date range and saved through the table adapters.
+    /// The daily expenses: entered from the entry fields (amount, currency, recipient, notes,
+    /// date) or in the list, searched by date range and saved through the table adapters.
     /// </summary>
     public partial class msrofat : Office2007Form
     {
@@ -22,6 +22,7 @@ namespace ObveVel
         {
             dt1.Value = DateTime.Today;
             dt2.Value = DateTime.Today;
+            comboBox1.SelectedIndex = 0;
             buttonX4_Click(sender, e);
         }
 
@@ -82,12 +83,25 @@ namespace ObveVel
         }
 
         /// <summary>
-        /// Starts a new expense; it is written when the navigator's save is pressed.
+        /// Enters the expense typed in the entry fields (amount, currency, recipient, notes, date)
+        /// into the list; the navigator's save writes it.
         /// </summary>
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            msrofatBindingSource.AddNew();
-            srf.Focus();
+            double amount;
+            if (!double.TryParse(srf.Text, out amount))
+            {
+                MessageBox.Show("يرجي إدخال قيمة صحيحة");
+                return;
+            }
+            DataRow row = makkaDataSet.msrofat.NewRow();
+            row["srf"] = amount;
+            row["nooan"] = comboBox1.Text;
+            row["mplg"] = mplg.Text;
+            row["not"] = notTextBox.Text;
+            row["tarikh"] = dat.Value.Date;
+            makkaDataSet.msrofat.Rows.Add(row);
+            totals();
         }
 
         private void msrofatBindingNavigatorSaveItem_Click(object sender, EventArgs e)
