@@ -2239,6 +2239,9 @@ namespace ObveVel
                     colorTeeth.aray = "";
                     colorTeeth.single = false;
 
+                    // The folder picture may still be loading, and Mono's PictureBox throws on a
+                    // second load while one runs, so that load is cancelled before pr is set.
+                    p.CancelAsync();
                     // pr now ends in "--", for example "p5-tooth-red--".
                     pr += "-";
                     // This switch writes pr to the same box p points to. It replaces the
@@ -2373,6 +2376,7 @@ namespace ObveVel
                     colorTeeth.single5 = false;
                     colorTeeth.aray = "";
                     colorTeeth.single = false;
+                    p.CancelAsync();
                     pr += "-";
                     switch (p.Name)
                     {

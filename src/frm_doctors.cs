@@ -97,6 +97,8 @@ namespace ObveVel
 
         private void dv_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (dv.CurrentRow == null)
+                return;
             id = dv.CurrentRow.Cells["Column4"].Value.ToString();
             DataRow dr = Program.lc.ExecuteReader("SELECT * from doctor where num=" + id).Rows[0];
             nam.Text = dr[1].ToString();

@@ -50,7 +50,7 @@ namespace ObveVel
         {
             texthttt2.dar2(new hsabat_mortb { mortb_id = Convert.ToInt64(mortb_id), id = Convert.ToInt64(mp.dvmrz1.CurrentRow.Cells["Column30"].Value),dena= (Convert.ToDouble(txt1.Text) - Convert.ToDouble(txt2.Text)) });
             if (AppHelpers.Connection.State == ConnectionState.Closed) AppHelpers.Connection.Open();
-             string text = "select (لة-لم-الخصم) mkafaa,(له-لم) m,المخزن from hsab where  رقم_المرتب =@mortb_id ";
+             string text = "select (له-لم-الخصم) mkafaa,(له-لم) m,المخزن from hsab where  رقم_المرتب =@mortb_id ";
             SqlCommand sq = new SqlCommand(text, AppHelpers.Connection);
             sq.Parameters.AddWithValue("@mortb_id", Convert.ToInt64(mortb_id));
             double tt = 0;
@@ -146,6 +146,7 @@ namespace ObveVel
             this.labelX5.Location = new System.Drawing.Point(12, 141);
             this.labelX5.Size = new System.Drawing.Size(90, 23);
             this.labelX5.Text = "من تاريخ";
+            this.dat.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dat.Location = new System.Drawing.Point(108, 138);
             this.dat.Size = new System.Drawing.Size(150, 23);
             this.buttonX3.Location = new System.Drawing.Point(108, 172);

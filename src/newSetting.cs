@@ -5,27 +5,31 @@ using System.Windows.Forms;
 namespace ObveVel
 {
     /// <summary>
-    /// Edits the queued message whose id is first in wait.currentPhoneID: its device address
-    /// (Phone) and its text.
+    /// Edits the queued message whose id is first in wait.currentPhoneID when the form is
+    /// created: its device address (Phone) and its text.
     /// </summary>
     public partial class newSetting : Form
     {
         private string id;
 
+        /// <summary>
+        /// Takes the id when created: the callers drop the ids they used right after.
+        /// </summary>
         public newSetting()
         {
             InitializeComponent();
+            if (wait.currentPhoneID.Count > 0 && wait.currentPhoneID[0] != "")
+                id = wait.currentPhoneID[0];
         }
 
         private void newSetting_Load(object sender, EventArgs e)
         {
-            if (wait.currentPhoneID.Count == 0)
+            if (id == null)
             {
                 MessageBox.Show("لا توجد رسالة للتعديل");
                 Close();
                 return;
             }
-            id = wait.currentPhoneID[0];
             using (SqlConnection con = new SqlConnection(Program.ConSTR))
             using (SqlCommand cmd = new SqlCommand("select Phone, Message from MobileMesages where MsgID = @id", con))
             {

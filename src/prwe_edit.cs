@@ -11,7 +11,7 @@ namespace ObveVel
     /// </summary>
     public partial class prwe_edit : Form
     {
-        /// <summary>Set by the "new" menu item: the grid starts on its new row.</summary>
+        /// <summary>Set by the "new" menu item: the grid starts on a new visitor's row.</summary>
         public bool StartOnNewRow;
 
         private SqlDataAdapter adapter;
@@ -35,8 +35,7 @@ namespace ObveVel
             }
             if (StartOnNewRow)
             {
-                dv.CurrentCell = dv.Rows[dv.NewRowIndex].Cells["name"];
-                dv.BeginEdit(true);
+                dv.CurrentCell = dv.Rows[table.Rows.Count - 1].Cells["name"];
             }
         }
 
@@ -49,6 +48,9 @@ namespace ObveVel
             adapter.Fill(table);
             // pations reads MR as a number, so a new visitor starts at version 0.
             table.Columns["MR"].DefaultValue = 0;
+            // The new visitor's row is added before binding, so the grid shows it at once.
+            if (StartOnNewRow)
+                table.Rows.Add(table.NewRow());
             dv.DataSource = table;
         }
 
@@ -59,6 +61,7 @@ namespace ObveVel
                 dv.EndEdit();
                 BindingContext[table].EndCurrentEdit();
                 adapter.Update(table);
+                StartOnNewRow = false;
                 fill();
                 MessageBox.Show("تم الحفظ بنجاح");
             }
