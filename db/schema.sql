@@ -15,10 +15,7 @@
 --     and deleted.
 --   * Doctors: frm_doctors writes them to doctor (num, nam); the pick lists, drName and the
 --     prescription header read them from dr (id, name, ty = 1). dr is a view over doctor.
---   * hsab: frm_hsab_mortb reads the credit column under two spellings, له (HEH) and لة
---     (TAA MARBUTA), and updates the others. hsab is a view over hsab_data in which لة is
---     the same column as له.
--- pdfdr (INSERT, UPDATE) and hsab (UPDATE) are written through: SQL Server takes INSERT and
+-- pdfdr (INSERT, UPDATE) is written through: SQL Server takes INSERT and
 -- UPDATE on a view over one table whose columns are plain base columns.
 
 -- Users: login, edadat02 (employees), user.id / user.Permetion, Session.UserID.
@@ -450,10 +447,10 @@ CREATE TABLE [dbo].[mozf] (
 )
 GO
 
--- Salary settlement (frm_hsab_mortb). Read through the view hsab, which shows له also as لة.
+-- Salary settlement (frm_hsab_mortb), one row per salary number.
 -- Numbers default to 0: the form converts them with Convert.ToDouble / ToInt64.
 
-CREATE TABLE [dbo].[hsab_data] (
+CREATE TABLE [dbo].[hsab] (
     id int IDENTITY(1,1) PRIMARY KEY,
     [رقم_المرتب] bigint NULL,
     [له] float NULL DEFAULT 0,
@@ -461,6 +458,33 @@ CREATE TABLE [dbo].[hsab_data] (
     [الخصم] float NULL DEFAULT 0,
     [المخزن] float NULL DEFAULT 0,
     [المستحق] float NULL DEFAULT 0
+)
+GO
+
+-- Daily consumption (esthlak: after_order lists and filters it, esthlak_edit edits a row,
+-- SqlCmd.De_Estlak deletes one). mplg (amount) is summed by the screen: 0 by default.
+
+CREATE TABLE [dbo].[estlak] (
+    id int IDENTITY(1,1) PRIMARY KEY,
+    cod int NULL,
+    snf nvarchar(100) NULL,
+    byan nvarchar(200) NULL,
+    dd float NULL DEFAULT 0,
+    nesba float NULL DEFAULT 0,
+    mplg float NOT NULL DEFAULT 0,
+    dst nvarchar(100) NULL,
+    tarikh date NULL
+)
+GO
+
+-- Settlement records of a salary (hsab.رقم_المرتب = mortb_id): SqlCmd.add_hsbat_mortb adds
+-- one, texthttt2.dar2 writes what remains due (dena); mp lists them (dvmrz1).
+
+CREATE TABLE [dbo].[hsabat_mortb] (
+    id int IDENTITY(1,1) PRIMARY KEY,
+    mortb_id bigint NULL,
+    from_date date NULL,
+    dena float NULL DEFAULT 0
 )
 GO
 
@@ -559,13 +583,6 @@ GO
 CREATE VIEW [dbo].[dr] AS
 SELECT num AS id, nam AS name, 1 AS ty
 FROM [dbo].[doctor]
-GO
-
--- hsab: frm_hsab_mortb reads له and لة (the same column) and updates لم, المستحق, المخزن.
-
-CREATE VIEW [dbo].[hsab] AS
-SELECT id, [رقم_المرتب], [له], [له] AS [لة], [لم], [الخصم], [المخزن], [المستحق]
-FROM [dbo].[hsab_data]
 GO
 
 -- drName(id): a doctor's name (mklst.dr / mklst.tr / o_p.dr). LabAccountForm, frm_reports.
