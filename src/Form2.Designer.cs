@@ -41,6 +41,7 @@ namespace ObveVel
             this.numericUpDown1.Location = new System.Drawing.Point(12, 45);
             this.numericUpDown1.Minimum = new decimal(1);
             this.numericUpDown1.Maximum = new decimal(32);
+            this.numericUpDown1.Value = new decimal(1);
             this.numericUpDown1.Size = new System.Drawing.Size(190, 24);
             this.label3.Location = new System.Drawing.Point(212, 78);
             this.label3.Size = new System.Drawing.Size(100, 23);

@@ -1402,6 +1402,11 @@ namespace ObveVel
                 p30.ImageLocation = "";
                 p31.ImageLocation = "";
                 p32.ImageLocation = "";
+                // Mono's PictureBox keeps showing a picture it loaded after ImageLocation is emptied.
+                foreach (PictureBox tooth in Controls.OfType<PictureBox>().Where(b => b.ImageLocation == ""))
+                {
+                    tooth.Image = null;
+                }
                 // Expects comboBox2.Text in the form "date (tname)", as built by lap. Without a plan
                 // chosen the chart stays cleared.
                 if (!comboBox2.Text.Contains(" (")) return;
@@ -1802,6 +1807,8 @@ namespace ObveVel
                 default:
                     break;
             }
+            // Mono's PictureBox keeps showing a picture it loaded after ImageLocation is emptied.
+            p.Image = null;
         }
 
         /// <summary>
@@ -2187,8 +2194,9 @@ namespace ObveVel
 
         /// <summary>
         /// Opens the counter dialog for the right-clicked tooth. On OK, it sets the tooth's image
-        /// and resets the colorTeeth selection flags. Teeth 1-16 use the ToothTop folder and 17-32
-        /// use ToothDown, unless MulticolorParity selects the Colors folder.
+        /// and resets the colorTeeth selection flags. counter draws that image over the tooth's
+        /// picture: Pic\ToothTop for teeth 1-16, Pic\ToothDown for 17-32, or Pic\Colors when
+        /// MulticolorParity is chosen.
         /// </summary>
         private void editToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -2213,16 +2221,6 @@ namespace ObveVel
                 if (cc.DialogResult == DialogResult.OK)
                 {
                     p.Controls.Clear();
-                    if (colorTeeth.MulticolorParity == true)
-                    {
-                        // Relative path, resolved against the current working directory, not the
-                        // startup folder.
-                        p.ImageLocation = @"Pic\Colors\" + p.Name + ".png";
-                    }
-                    else
-                    {
-                        p.ImageLocation = @"Pic\ToothTop\" + p.Name + ".png";
-                    }
                         // The flags are reset after each edit, so the next tooth starts with no
                         // surfaces or colours selected.
                         colorTeeth.MulticolorParity= false;
@@ -2239,14 +2237,11 @@ namespace ObveVel
                     colorTeeth.aray = "";
                     colorTeeth.single = false;
 
-                    // The folder picture may still be loading, and Mono's PictureBox throws on a
-                    // second load while one runs, so that load is cancelled before pr is set.
-                    p.CancelAsync();
                     // pr now ends in "--", for example "p5-tooth-red--".
                     pr += "-";
-                    // This switch writes pr to the same box p points to. It replaces the
-                    // folder-based path set a few lines above, so the tooth ends up with
-                    // ImageLocation equal to pr.
+                    // This switch writes pr to the same box p points to: the picture counter drew
+                    // over the tooth's folder picture. It is the box's only load here, as Mono's
+                    // PictureBox throws on a second load while one still runs.
                     switch (p.Name)
                     {
                         case "p1":
@@ -2355,14 +2350,6 @@ namespace ObveVel
                 if (cc.DialogResult == DialogResult.OK)
                 {
                     p.Controls.Clear();
-                    if (colorTeeth.MulticolorParity== true)
-                    {
-                        p.ImageLocation = @"Pic\Colors\" + p.Name + ".png";
-                    }
-                    else
-                    {
-                        p.ImageLocation = @"Pic\ToothDown\" + p.Name + ".png";
-                    }
                     colorTeeth.MulticolorParity = false;
                     colorTeeth.bottom = false;
                     colorTeeth.left = false;
@@ -2376,7 +2363,6 @@ namespace ObveVel
                     colorTeeth.single5 = false;
                     colorTeeth.aray = "";
                     colorTeeth.single = false;
-                    p.CancelAsync();
                     pr += "-";
                     switch (p.Name)
                     {

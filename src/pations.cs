@@ -1488,7 +1488,7 @@ namespace ObveVel
         }
 
         /// <summary>
-        /// Makes the version chosen in comboBox1 the patient's stored one: it sets co to mr and writes it, then
+        /// Makes the version chosen in comboBox1 the patient's stored one: it writes mr (as co), then
         /// aligns omr with mr and reloads that folder. Both combo boxes are reset to show the
         /// current version.
         /// </summary>
