@@ -30,6 +30,9 @@ namespace ObveVel
          
            if (ds != null)
             {
+                // The save button takes no focus, so the cell being typed is committed here.
+                dv.EndEdit();
+                BindingContext[ds.Tables["1"]].EndCurrentEdit();
                 Program.lc.AdapterUpdateBySql(frSelectQ, ds, "1", Program.ConSTR);
             }
         }
