@@ -1129,14 +1129,20 @@ namespace ObveVel
 
         private void تقريرحسبالحالةToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // Its child screens open inside the main window (MdiParent = Starter.R), so it is a
+            // child there too: a modal window would keep them from taking input.
             frm_Prescription fs = new frm_Prescription();
-            fs.ShowDialog();
+            fs.MdiParent = this;
+            fs.Show();
         }
 
         private void بياناتالاصنافToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // Its child screens open inside the main window (MdiParent = Starter.R), so it is a
+            // child there too: a modal window would keep them from taking input.
             frm_items fs = new frm_items();
-            fs.ShowDialog();
+            fs.MdiParent = this;
+            fs.Show();
         }
 
         private void الاستهلاكاليوميToolStripMenuItem_Click(object sender, EventArgs e)
