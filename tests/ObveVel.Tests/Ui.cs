@@ -43,10 +43,14 @@ namespace ObveVel.Tests
             return form.GetType().Name == "MessageBoxForm" ? Get<string>(form, "msgbox_text") : null;
         }
 
-        /// <summary>Answers a message box by pressing the button with that result.</summary>
+        /// <summary>
+        /// Answers a message box by pressing the button of that answer. Mono's boxes give their Yes
+        /// button no DialogResult and their No button Cancel, so the caption is matched too.
+        /// </summary>
         public static void Answer(Form box, DialogResult answer)
         {
-            Button button = Get<Button[]>(box, "buttons").FirstOrDefault(b => b != null && b.DialogResult == answer);
+            Button button = Get<Button[]>(box, "buttons")
+                .FirstOrDefault(b => b != null && (b.Text == answer.ToString() || b.DialogResult == answer));
             if (button != null)
             {
                 button.PerformClick();
