@@ -56,6 +56,7 @@ namespace ObveVel
         private void frm_dr_hsab_Load(object sender, EventArgs e)
         {
             TimeText = dr.SelectedIndex.ToString();
+            dt.MaxDate = DateTimePicker.MaximumDateTime;
             dt.Value = DateTime.Today;
 
             fill();
