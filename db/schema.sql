@@ -217,7 +217,6 @@ GO
 -- Medicines (also written Medicine): frm_Medicnie, frm_Prescription.
 -- The typed set instock.medicine adds (ID, Name, Active_ingredients, dose_adult, effect) =
 -- AddmedicineRow(id, name, descr, dose, effect). ID comes from DBProcess.NewId("medicine").
--- name2: the first commit's grid edit (frm_Medicnie.cs:68) wrote the edited name there.
 
 CREATE TABLE [dbo].[medicine] (
     ID int PRIMARY KEY,
@@ -225,15 +224,13 @@ CREATE TABLE [dbo].[medicine] (
     Active_ingredients nvarchar(500) NULL,
     Warnings nvarchar(500) NULL,
     dose_adult nvarchar(200) NULL,
-    effect nvarchar(500) NULL,
-    name2 nvarchar(200) NULL
+    effect nvarchar(500) NULL
 )
 GO
 
 -- Prescription lines: frm_Prescription. Columns in the order of the typed set's
 -- instock.n_p.AddParameters(id, instruction, duration, medName, medId, fid, dose):
 -- id, n_d, n_e, Medname, medid, fid, n_c. id comes from DBProcess.NewId("n_p").
--- del: listed by the first commit's grid query (frm_Prescription.cs:57, "del as ID").
 
 CREATE TABLE [dbo].[n_p] (
     id int PRIMARY KEY,
@@ -242,8 +239,7 @@ CREATE TABLE [dbo].[n_p] (
     Medname nvarchar(200) NULL,
     medid int NULL,
     fid int NULL,
-    n_c nvarchar(200) NULL,
-    del int NULL DEFAULT 0
+    n_c nvarchar(200) NULL
 )
 GO
 
