@@ -22,6 +22,7 @@ namespace ObveVel
         private void filldgv()
         {
             DataSet ds = DBProcess.GetData("Select ID, Name, Active_ingredients As A, Warnings As W, dose_adult As D ,effect As M from medicine");
+            ds.Tables[0].DefaultView.RowFilter = "Name like '%" + txt_Search.Text.Replace("'", "''") + "%'";
             dgv.AutoGenerateColumns = false;
             dgv.DataSource = ds.Tables[0];
         }
@@ -56,6 +57,7 @@ namespace ObveVel
 
         private void txt_Search_TextChanged(object sender, EventArgs e)
         {
+            filldgv();
         }
 
         private void dgv_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using Microsoft.Reporting.WinForms;
 using ObveVel.Models;
 using ObveVel.Reports;
 
@@ -127,6 +128,14 @@ namespace ObveVel
         {
             address = Convert.ToString(DBProcess.GetValue("Select p.address From patient p inner join mklst_p r On (p.id = r.mplg) Where r.id = " + recordID));
             phone = Convert.ToString(DBProcess.GetValue("Select p.Phone_number From patient p inner join mklst_p r On (p.id = r.mplg) Where r.id = " + recordID));
+
+            ReportParameter[] parameters =
+            {
+                new ReportParameter("Patient", patName), new ReportParameter("Doctor", drName),
+                new ReportParameter("Instructions", Models.Session.PMedInstruct),
+                new ReportParameter("Address", address), new ReportParameter("Phone", phone)
+            };
+            Program.lc.ShowReport(frmPrintPreview.frm1, "", "empty", "Prescription", "DataSet1", new ReportDataSource("DataSet1", dgv.DataSource), kepSetting2: true, Visible: false, reportPaths1: System.IO.Directory.GetCurrentDirectory() + "\\reports\\Prescription.rdlc", Parameters: parameters);
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using ObveVel.Models;
 using Xunit;
 
@@ -70,6 +71,21 @@ namespace ObveVel.Tests
             Assert.Equal(0, Count("medicine"));
         }
 
+        [Fact]
+        public void MedicineSearchShowsTheNamesThatHoldTheTextAndEditsWhatIsShown()
+        {
+            Query("insert into medicine (ID, Name) values (1, 'Amoxicillin'), (2, 'Ibuprofen'), (3, 'Amoxiclav')");
+            Screens.Open<frm_Medicnie>("بياناتالأدويةToolStripMenuItem", f =>
+            {
+                DataGridView grid = Ui.Get<DataGridView>(f, "dgv");
+                Screens.Type(f, "txt_Search", "moxic");
+                Assert.Equal(new[] { "Amoxicillin", "Amoxiclav" }, Screens.Column(grid, "Column2"));
+                Screens.Edit(grid, 1, "Column2", "Amoxiclav 625");
+                Screens.Type(f, "txt_Search", "");
+                Assert.Equal(new[] { "Amoxicillin", "Ibuprofen", "Amoxiclav 625" }, Screens.Column(grid, "Column2"));
+            });
+        }
+
         /// <summary>Two medicines; the latest prescription (2) is Ahmad's, with an Amoxicillin line.</summary>
         private static void Prescription()
         {
@@ -109,6 +125,20 @@ namespace ObveVel.Tests
             Assert.Equal(new[] { "أحمد", "د. سامر", "بعد الأكل" }, header);
             Assert.Equal(new object[] { "ثلاث مرات", 5.0, "Ibuprofen", 2, 2, "400 mg" }, added);
             Assert.Equal(1, Count("n_p"));
+        }
+
+        [Fact]
+        public void PrescriptionPrintShowsItsLinesAndThePatient()
+        {
+            Prescription();
+            Query("update Patient set address = @p0, Phone_number = '0999111222' where id = 1", "حمص");
+            LocalReport report = null;
+            Screens.Open<frm_Prescription>("تقريرحسبالحالةToolStripMenuItem", f =>
+                Screens.Within(() => Ui.Click(f, "btn_Print"), p => report = ((frmPrintPreview)p).reportViewer1.LocalReport));
+
+            DataTable lines = (DataTable)report.DataSources.Single(s => s.Name == "DataSet1").Value;
+            Assert.Equal(new object[] { "Amoxicillin", "500 mg", 3.0 }, lines.Rows.Cast<DataRow>().Single().ItemArray.Take(3));
+            Assert.Equal(new[] { "أحمد", "د. سامر", "بعد الأكل", "حمص", "0999111222" }, report.Parameters.Select(p => p.Values.Single()));
         }
 
         [Fact]

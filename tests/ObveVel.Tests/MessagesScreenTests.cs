@@ -17,6 +17,7 @@ namespace ObveVel.Tests
         private const string Port = "/dev/ttyUSB8";
         private const string Menu = "رسائلواتسابمدفوعهToolStripMenuItem";
         private readonly Process device;
+        private readonly System.Collections.Generic.List<string> written = new System.Collections.Generic.List<string>();
 
         public MessagesScreenTests()
         {
@@ -28,6 +29,7 @@ namespace ObveVel.Tests
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             File.Delete(Port);
             device = Process.Start(new ProcessStartInfo("dotnet", Path.Combine(root, "stubs/SerialDevice/bin/Debug/net10.0/SerialDevice.dll") + " --link " + Port + " --seconds 2") { UseShellExecute = false, RedirectStandardError = true });
+            device.ErrorDataReceived += (s, e) => { lock (written) written.Add(e.Data); };
             device.BeginErrorReadLine();
             WaitUntil(() => File.Exists(Port), "the device's port");
         }
@@ -120,6 +122,23 @@ namespace ObveVel.Tests
             });
 
             Assert.Equal("#f#0999111222", Scalar("select StatusType from MobileStt"));
+        }
+
+        /// <summary>Both "/" answers come after the message is queued; only the first hands it.</summary>
+        [Fact]
+        public void MessageIsWrittenToTheDeviceOnceWhenTheDeviceWasAskedTwice()
+        {
+            Open(w =>
+            {
+                Connect(w);
+                Queue(w, "0999111333", "موعدك اليوم");
+                AskDevice(w);
+                AskDevice(w);
+                WaitUntil(() => "1".Equals(Status("0999111333")), "the sent frame");
+            });
+
+            lock (written)
+                Assert.Single(written, l => l == "SerialDevice <- 0999111333");
         }
 
         [Fact]
