@@ -57,8 +57,9 @@ namespace ObveVel
 
             DataSet DS = new DataSet();
             try { SDA.Fill(DS); }
-            catch
+            catch (Exception EX)
             {
+                MessageBox.Show(EX.Message);
             }
 
 
@@ -204,9 +205,9 @@ namespace ObveVel
             // Cut number if length is too long
             string formatNum = num.Length >= MAX_DIGIT ? num.Substring(num.Length - MAX_DIGIT + 1) : num;
 
-            return NumberToArWordGenerator(int.Parse(formatNum));
+            return NumberToArWordGenerator(long.Parse(formatNum));
         }
-        private static string NumberToArWordGenerator(int number)
+        private static string NumberToArWordGenerator(long number)
         {
             var Arr = new[] { "صفر", "واحد", "اثنان", "ثلاثة", "أربعة", "خمسة", "ستة", "سبعة", "ثمانية", "تسعة", "عشرة",
                "أحد عشر", "اثنا عشر", "ثلاثة عشر", "اربعة عشر", "خمسة عشر", "ستة عشر", "سبعة عشر", "ثمانية  عشر", "تسعة عشر", "عشرون" };
@@ -224,28 +225,29 @@ namespace ObveVel
                 return (w);
             }
 
+            // A round amount ends at its unit: 100 is "مئة", not "مئة وصفر".
             if (number < 200)
-                return "مئة و" + NumberToArWordGenerator(number % 100);
+                return number % 100 == 0 ? "مئة" : "مئة و" + NumberToArWordGenerator(number % 100);
 
             if (number < 1000)
-                return NumberToArWordGenerator(number / 100) + "مئة و" + NumberToArWordGenerator(number % 100);
+                return NumberToArWordGenerator(number / 100) + (number % 100 == 0 ? "مئة" : "مئة و" + NumberToArWordGenerator(number % 100));
 
             if (number < 2000)
-                return "ألف و" + NumberToArWordGenerator(number % 1000);
+                return number % 1000 == 0 ? "ألف" : "ألف و" + NumberToArWordGenerator(number % 1000);
 
             if (number < 1000000)
-                return NumberToArWordGenerator(number / 1000) + "الاف و " + NumberToArWordGenerator(number % 1000);
+                return NumberToArWordGenerator(number / 1000) + (number % 1000 == 0 ? "الاف" : "الاف و " + NumberToArWordGenerator(number % 1000));
 
             if (number < 2000000)
-                return "مليون و " + NumberToArWordGenerator(number % 1000000);
+                return number % 1000000 == 0 ? "مليون" : "مليون و " + NumberToArWordGenerator(number % 1000000);
 
             if (number < 1000000000)
-                return NumberToArWordGenerator(number / 1000000) + "ملايين و " + NumberToArWordGenerator(number % 1000000);
+                return NumberToArWordGenerator(number / 1000000) + (number % 1000000 == 0 ? "ملايين" : "ملايين و " + NumberToArWordGenerator(number % 1000000));
 
             if (number < 2000000000)
-                return "مليار و" + NumberToArWordGenerator(number % 1000000000);
+                return number % 1000000000 == 0 ? "مليار" : "مليار و" + NumberToArWordGenerator(number % 1000000000);
 
-            return NumberToArWordGenerator(number / 1000000000) + "مليار و " + NumberToArWordGenerator(number % 1000000000);
+            return NumberToArWordGenerator(number / 1000000000) + (number % 1000000000 == 0 ? "مليار" : "مليار و " + NumberToArWordGenerator(number % 1000000000));
         }
 
 
@@ -354,10 +356,10 @@ namespace ObveVel
 
             for (int i = 0; i < DefaultDataView; i++)
             {
-                DV.Rows[10].Cells[6].Style.BackColor = Color.White;
+                DV.Rows[i].Cells[6].Style.BackColor = Color.White;
                 int row = 0;
 
-                row = 5;
+                row = i;
                 {
                     try
                     {

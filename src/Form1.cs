@@ -309,6 +309,7 @@ namespace ObveVel
             this.data1.Name = "data1";
             this.data1.Size = new System.Drawing.Size(451, 32);
             this.data1.Text = "قبل التنقل بين الحركات اضغط على هذا ليتم تطبيق التغييرات";
+            this.data1.Click += new System.EventHandler(this.data1_Click);
             // 
             // data2
             // 
@@ -573,6 +574,7 @@ namespace ObveVel
             this.dr1ToolStripMenuItem.Name = "dr1ToolStripMenuItem";
             this.dr1ToolStripMenuItem.Size = new System.Drawing.Size(394, 32);
             this.dr1ToolStripMenuItem.Text = "قبل التنقل بين الحركات اضغط هنا ليتم تطبيق التغييرات";
+            this.dr1ToolStripMenuItem.Click += new System.EventHandler(this.dr1ToolStripMenuItem_Click);
             // 
             // dr2ToolStripMenuItem
             // 
@@ -600,6 +602,7 @@ namespace ObveVel
             this.emp1ToolStripMenuItem1.Name = "emp1ToolStripMenuItem1";
             this.emp1ToolStripMenuItem1.Size = new System.Drawing.Size(330, 32);
             this.emp1ToolStripMenuItem1.Text = "قبل التنقل بين الحركات اضغط هنا ليتم تطبيق التغييرات ";
+            this.emp1ToolStripMenuItem1.Click += new System.EventHandler(this.emp1ToolStripMenuItem1_Click);
             // 
             // emp2ToolStripMenuItem1
             // 
@@ -923,8 +926,14 @@ namespace ObveVel
                 {
                     var filePath = dlg.FileName;
 
-                    // Process.Start returns without waiting for DbUpgrader to finish.
-                    Process.Start(Application.StartupPath + "\\" + "DbUpgrader.exe");
+                    // The restart waits for DbUpgrader to finish converting into the chosen file.
+                    Process upgrader = Process.Start(Application.StartupPath + "\\" + "DbUpgrader.exe", "\"" + filePath + "\"");
+                    upgrader.WaitForExit();
+                    if (upgrader.ExitCode != 0)
+                    {
+                        MessageBox.Show("تعذر التحويل الى قاعدة البيانات الجديدة");
+                        return;
+                    }
                         MessageBox.Show("تم التحويل الى قاعدة البيانات الجديدة");
 
                         Application.Restart();

@@ -608,9 +608,9 @@ namespace ObveVel
         }
 
         /// <summary>
-        /// Branches on column 3 of the current row. For "8", id and phone are copied and then up to
-        /// two ids are removed. For "2", they are only copied. For anything other than "0", 10 by
-        /// 10 test rows are queued.
+        /// Branches on column 3 of the current row. For "8" and "2", id and phone are copied; the
+        /// copied id stays first in the list. For anything other than "0", 10 by 10 test rows are
+        /// queued.
         /// </summary>
         private void buttonX4_Click(object sender, EventArgs e)
         {
@@ -619,8 +619,6 @@ namespace ObveVel
                 wait.currentPhone = ((DataRowView)mobileMesagesBindingSource.Current).Row.ItemArray[1].ToString();
                 wait.currentPhoneID[0] = ((DataRowView)mobileMesagesBindingSource.Current).Row.ItemArray[0].ToString();
                 newSetting newSetting = new newSetting();
-                for (int k = 0; k < 2 && wait.currentPhoneID.Count > 0; k++)
-                    wait.currentPhoneID.RemoveAt(0);
                 return;
             }
             if (((DataRowView)(mobileMesagesBindingSource.Current)).Row.ItemArray[3].ToString() == "2")

@@ -306,13 +306,9 @@ namespace ObveVel
         {
             string fpath = @"C:\DB\SalesDB.mdf";
 
-            // Delete throws if SQL Server still holds the file open.
-            if (File.Exists(fpath))
-                File.Delete(fpath);
-
-            // The old file is already gone at this point, so a missing source file leaves no
-            // database here.
-            File.Copy(@"..\..\DB\SalesDB.mdf", fpath);
+            // The copy overwrites the old file only once the source is read, so a missing source
+            // file leaves the database as it was. It throws if SQL Server still holds the file open.
+            File.Copy(@"..\..\DB\SalesDB.mdf", fpath, true);
 
             GrantAccess(fpath);
 
@@ -320,10 +316,7 @@ namespace ObveVel
             // fails, the two files no longer match.
             string fpath2 = @"C:\DB\SalesDB_log.ldf";
 
-            if (File.Exists(fpath2))
-                File.Delete(fpath2);
-
-            File.Copy(@"..\..\DB\SalesDB_log.ldf", fpath2);
+            File.Copy(@"..\..\DB\SalesDB_log.ldf", fpath2, true);
 
             GrantAccess(fpath2);
 

@@ -48,10 +48,11 @@ namespace ObveVel
                     var rel = (installedPath) + "@" + (textBox1.Text) + "@" + (txtServer.Text) + "@" + (txtdata.Text) + "@" + (txtpass.Text) + "@" + (this.Tag.ToString());
                     File.WriteAllText(fldlg.FileName, EncryptDecrypt.Encrypt(rel, "password"));
                 }
+                fldlg.Dispose();
                 this.Close();
                 this.Dispose(); ;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void buttonX1_Click(object sender, EventArgs e)
@@ -99,7 +100,7 @@ namespace ObveVel
                     buttonX2.Enabled = true;
                 else
                 {
-                    MessageBox.Show("تعذر الوصول الي المسار الرئسي");
+                    buttonX2.Enabled = false;
 
                 }
             }
@@ -118,7 +119,7 @@ namespace ObveVel
                 {
                     DirectoryInfo dInfo = new DirectoryInfo(fullPath);
                     DirectorySecurity dSecurity = dInfo.GetAccessControl();
-                    dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+                    dSecurity.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User, FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
                     dInfo.SetAccessControl(dSecurity);
 
                     return true;

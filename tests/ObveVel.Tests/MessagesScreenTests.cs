@@ -167,6 +167,23 @@ namespace ObveVel.Tests
             Assert.Equal("ثانية معدلة", Scalar("select Message from MobileMesages where Phone = @p0", "@0999000222 ثانية"));
         }
 
+        /// <summary>Processing the chosen message marked 8 keeps its id first, for the menus that act on it.</summary>
+        [Fact]
+        public void ProcessedMessageMarkedEightCanThenBeStopped()
+        {
+            Query("insert into MobileMesages (Phone, Message, Status, Otherip) values (@p0, @p1, '8', '')", "@0999000444 ثالثة", "ثالثة");
+
+            Open(w =>
+            {
+                Ui.Call(Ui.Get<Control>(w, "labelX6"), "OnClick", EventArgs.Empty);
+                Screens.Click(Ui.Get<DataGridView>(w, "mobileMesagesDataGridView"), 0);
+                Ui.Click(w, "buttonX4");
+                Ui.Get<ToolStripMenuItem>(w, "toolStripMenuItem2").PerformClick();
+            });
+
+            Assert.Equal("3", Status("0999000444"));
+        }
+
         [Fact]
         public void TodaysBookingsListTheMarkedVisitorsStillWaiting()
         {

@@ -229,6 +229,23 @@ namespace ObveVel.Tests
             Assert.Equal(server, opened);
         }
 
+        /// <summary>The apply-changes items go through exit, which opens no screen and clears the flags left set.</summary>
+        [Theory]
+        [InlineData("data1")]
+        [InlineData("dr1ToolStripMenuItem")]
+        [InlineData("emp1ToolStripMenuItem1")]
+        public void ApplyChangesItemsGoThroughExit(string item)
+        {
+            Form1.ContinueFlag = Form1.DestinationFormName = "x";
+            var opened = new System.Collections.Generic.List<Form>();
+
+            Screens.Open(item, f => opened.Add(f));
+
+            Assert.Empty(opened);
+            Assert.Null(Form1.ContinueFlag);
+            Assert.Null(Form1.DestinationFormName);
+        }
+
         [Fact]
         public void NotesPopupShowsAndKeepsTheNote()
         {

@@ -41,6 +41,31 @@ namespace ObveVel.Tests
             Assert.Equal("ClinicTwo", new System.Data.SqlClient.SqlConnection(Program.ConSTR).Database);
         }
 
+        /// <summary>The main path is checked as it is typed: export follows it, with no message on the way.</summary>
+        [Fact]
+        public void ExportFollowsTheMainPathAsItIsTyped()
+        {
+            frmSetServer form = new frmSetServer { Tag = "1" };
+            form.Show();
+            TextBox path = Ui.Get<TextBox>(form, "textBox1");
+            Button export = Ui.Get<Button>(form, "buttonX2");
+            string folder = Environment.CurrentDirectory;
+            bool enabled = false;
+
+            var messages = Ui.Run(() =>
+            {
+                for (int i = 1; i <= folder.Length; i++)
+                    path.Text = folder.Substring(0, i);
+                enabled = export.Enabled;
+                path.Text = folder + "-x";
+            });
+
+            Assert.Empty(messages);
+            Assert.True(enabled);
+            Assert.False(export.Enabled);
+            form.Close();
+        }
+
         [Fact]
         public void WithoutARecordTheDefaultsAreUsed()
         {
