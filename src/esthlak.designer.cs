@@ -90,8 +90,9 @@ namespace ObveVel
                 after_order.men(dv, cod);
                 rsed.Text = dv.Rows.Cast<DataGridViewRow>().Sum(t => Convert.ToDouble(t.Cells["Column1"].Value)).ToString();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using ObveVel.Models;
 
@@ -38,12 +39,12 @@ namespace ObveVel
                 if (q.Contains("where"))
                 {
 
-                    q += " and o.dt>='" + dat1.Value.ToString("yyyy/MM/dd") +"'";
+                    q += " and o.dt>='" + dat1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) +"'";
 
                 }
                 else
                 {
-                    q += " where o.dt>='" + dat1.Value.ToString("yyyy/MM/dd") + "' ";
+                    q += " where o.dt>='" + dat1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "' ";
                 }
 
             }
@@ -53,12 +54,12 @@ namespace ObveVel
                 if (q.Contains("where"))
                 {
 
-                    q += " and o.dt<='" + dat2.Value.ToString("yyyy/MM/dd") + "' ";
+                    q += " and o.dt<='" + dat2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "' ";
 
                 }
                 else
                 {
-                    q += " where o.dt<='" + dat2.Value.ToString("yyyy/MM/dd") + "' ";
+                    q += " where o.dt<='" + dat2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "' ";
                 }
             }
 
@@ -77,7 +78,14 @@ namespace ObveVel
                 }
 
             }
-            q += " and o.findid=0";
+            if (q.Contains("where"))
+            {
+                q += " and o.findid=0";
+            }
+            else
+            {
+                q += " where o.findid=0";
+            }
 
 
 
