@@ -78,7 +78,7 @@ namespace ObveVel
             DataSet ds = DBProcess.GetData("select  * from items where id=" + dv[0, i].Value);
             if (ds.Tables[0].Rows.Count > 0)
             {
-                decimal last = Convert.ToDecimal(dv[3, i].Value, CultureInfo.CurrentCulture);
+                decimal last = dv[3, i].Value is DBNull ? 0 : Convert.ToDecimal(dv[3, i].Value, CultureInfo.CurrentCulture);
                 long rowId = Convert.ToInt64(dv[0, i].Value, CultureInfo.CurrentCulture);
                 DBProcess.RunData("update items set name='" + dv[1, i].Value.ToString().Replace("'", "''") + "', KaoCode='" + dv[2, i].Value.ToString().Replace("'", "''") + "', Last=" + last.ToString(CultureInfo.InvariantCulture) + " where id=" + rowId.ToString(CultureInfo.InvariantCulture));
             }

@@ -164,6 +164,7 @@ namespace ObveVel.Tests
         public void ItemIsAddedEditedInTheGridAndDeleted()
         {
             object[] added = null, edited = null;
+            object cleared = null;
             Screens.Open<frm_items>("بياناتالاصنافToolStripMenuItem", f =>
             {
                 DataGridView grid = Ui.Get<DataGridView>(f, "dv");
@@ -175,6 +176,8 @@ namespace ObveVel.Tests
                 Screens.Edit(grid, 0, "Column4", "K2");
                 Screens.Edit(grid, 0, "Column3", 20m);
                 edited = Row("select KaoCode, name, Last, had from items");
+                Screens.Edit(grid, 0, "Column3", DBNull.Value);
+                cleared = Scalar("select Last from items");
 
                 Rectangle cell = grid.GetCellDisplayRectangle(1, 0, false);
                 Ui.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0));
@@ -184,6 +187,7 @@ namespace ObveVel.Tests
 
             Assert.Equal(new object[] { "K1", "حشوة", 15m, "3" }, added);
             Assert.Equal(new object[] { "K2", "حشوة ضوئية", 20m, "3" }, edited);
+            Assert.Equal(0m, cleared);
             Assert.Equal(0, Count("items"));
         }
 
