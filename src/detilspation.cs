@@ -28,7 +28,7 @@ namespace ObveVel
         string x = "";
         /// <summary>
         /// Rebuilt as a one-slot array at the start of each save. It grows by one for each tooth
-        /// that has an image, so its length is always one more than that count.
+        /// whose copy was written and read back, so its length is always one more than that count.
         /// </summary>
         string[] PicsArray;
         string q;
@@ -642,22 +642,20 @@ namespace ObveVel
                     // the saved file back.
                     if (p1.ImageLocation != "")
                     {
-                        // If the image cannot be saved, the error is swallowed here. The next line
-                        // then throws from img2str if the file was never written before, which
-                        // ends the save partway through.
+                        // If the image cannot be saved, or its copy cannot be read back, only the
+                        // copy is lost: the error is swallowed here and the save goes on.
                         try
                         {
                             // Saving p1.Image throws NullReferenceException while the PictureBox
                             // has no loaded image yet. That is also absorbed by the empty catch.
                             p1.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth1.png", ImageFormat.Png);
+                            // The Base64 text is kept only in arr, and each tooth overwrites it. Only
+                            // the file on disk and PicsArray's length outlast the loop.
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth1.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-
-                        // The Base64 text is kept only in arr, and each tooth overwrites it. Only
-                        // the file on disk and PicsArray's length outlast the loop.
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth1.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
 
                     if (p2.ImageLocation != "")
@@ -665,11 +663,11 @@ namespace ObveVel
                         try
                         {
                             p2.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth2.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth2.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth2.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
 
                     if (p3.ImageLocation != "")
@@ -677,330 +675,330 @@ namespace ObveVel
                         try
                         {
                             p3.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth3.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth3.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth3.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p4.ImageLocation != "")
                     {
                         try
                         {
                             p4.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth4.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth4.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth4.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p5.ImageLocation != "")
                     {
                         try
                         {
                             p5.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth5.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth5.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth5.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p6.ImageLocation != "")
                     {
                         try
                         {
                             p6.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth6.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth6.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth6.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p7.ImageLocation != "")
                     {
                         try
                         {
                             p7.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth7.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth7.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth7.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p8.ImageLocation != "")
                     {
                         try
                         {
                             p8.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth8.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth8.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth8.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p9.ImageLocation != "")
                     {
                         try
                         {
                             p9.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth9.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth9.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth9.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p10.ImageLocation != "")
                     {
                         try
                         {
                             p10.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth10.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth10.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth10.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p11.ImageLocation != "")
                     {
                         try
                         {
                             p11.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth11.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth11.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth11.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p12.ImageLocation != "")
                     {
                         try
                         {
                             p12.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth12.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth12.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth12.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p13.ImageLocation != "")
                     {
                         try
                         {
                             p13.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth13.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth13.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth13.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p14.ImageLocation != "")
                     {
                         try
                         {
                             p14.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth14.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth14.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth14.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p15.ImageLocation != "")
                     {
                         try
                         {
                             p15.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth15.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth15.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth15.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p16.ImageLocation != "")
                     {
                         try
                         {
                             p16.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth16.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth16.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth16.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p17.ImageLocation != "")
                     {
                         try
                         {
                             p17.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth17.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth17.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth17.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p18.ImageLocation != "")
                     {
                         try
                         {
                             p18.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth18.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth18.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth18.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p19.ImageLocation != "")
                     {
                         try
                         {
                             p19.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth19.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth19.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth19.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p20.ImageLocation != "")
                     {
                         try
                         {
                             p20.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth20.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth20.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth20.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p21.ImageLocation != "")
                     {
                         try
                         {
                             p21.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth21.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth21.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth21.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p22.ImageLocation != "")
                     {
                         try
                         {
                             p22.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth22.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth22.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth22.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p23.ImageLocation != "")
                     {
                         try
                         {
                             p23.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth23.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth23.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth23.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p24.ImageLocation != "")
                     {
                         try
                         {
                             p24.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth24.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth24.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth24.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p25.ImageLocation != "")
                     {
                         try
                         {
                             p25.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth25.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth25.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth25.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p26.ImageLocation != "")
                     {
                         try
                         {
                             p26.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth26.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth26.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth26.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p27.ImageLocation != "")
                     {
                         try
                         {
                             p27.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth27.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth27.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth27.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p28.ImageLocation != "")
                     {
                         try
                         {
                             p28.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth28.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth28.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth28.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p29.ImageLocation != "")
                     {
                         try
                         {
                             p29.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth29.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth29.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth29.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p30.ImageLocation != "")
                     {
                         try
                         {
                             p30.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth30.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth30.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth30.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p31.ImageLocation != "")
                     {
                         try
                         {
                             p31.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth31.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth31.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth31.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
                     if (p32.ImageLocation != "")
                     {
                         try
                         {
                             p32.Image.Save(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth32.png", ImageFormat.Png);
+                            arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth32.png");
+                            Array.Resize(ref PicsArray, PicsArray.Length + 1);
                         }
                         catch
                         { }
-                        arr = img2str(path + "/" + id + "/" + "viwr" + tb3.Rows[0][0] + "/tooth32.png");
-                        Array.Resize(ref PicsArray, PicsArray.Length + 1);
                     }
 
                 // The 32 week columns go into the header row inserted above, as in buttonX4.
@@ -2483,29 +2481,28 @@ namespace ObveVel
         }
 
         /// <summary>
-        /// Grid click handler. In column 5 it deletes the Toothplan rows matching that row's date
-        /// and tname, but only when the row's first cell reads exactly "x". Otherwise it shows a
+        /// Grid click handler. In column 5 it deletes the Toothplan rows of that row's patient,
+        /// date and tname, when the cell holds the "X" that plans puts there. Otherwise it shows a
         /// refusal message.
         /// </summary>
         private void dv_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // The test compares column 0 (the date) with lowercase "x", while the grid fills
-            // column 5 with uppercase "X". CurrentCell and CurrentRow must not be null, or this
-            // line throws.
-            if (dv.CurrentCell.ColumnIndex.ToString() == "5"&& dv.CurrentRow.Cells[0].Value.ToString() == "x")
+            // CurrentCell and CurrentRow must not be null, or this line throws.
+            if (dv.CurrentCell.ColumnIndex.ToString() == "5"&& dv.CurrentRow.Cells[5].Value.ToString() == "X")
             {
                 // If the date text does not parse, dt stays DateTime.MinValue and the delete
                 // matches no rows.
                 DateTime.TryParse(dv.CurrentRow.Cells[0].Value.ToString(),out DateTime dt);
-                // Filters only by date and tname, not patient, so plans with the same date and
-                // name are removed for every patient.
-                string sql = $@"DELETE FROM Toothplan WHERE date=@date and tname=@tname";
+                // Column 1 holds the plan's patient id, so other patients' plans with the same
+                // date and name stay.
+                string sql = $@"DELETE FROM Toothplan WHERE date=@date and tname=@tname and patientid=@patientid";
                 SqlCommand cmd = new SqlCommand(sql, DB.con);
                 cmd.Parameters.AddWithValue("@date", dt);
                 cmd.Parameters.AddWithValue("@tname", dv.CurrentRow.Cells[4].Value.ToString());
+                cmd.Parameters.AddWithValue("@patientid", dv.CurrentRow.Cells[1].Value.ToString());
                 cmd.ExecuteNonQuery();
             }
-            else if (dv.CurrentCell.ColumnIndex.ToString() == "5" && dv.CurrentRow.Cells[0].Value.ToString()!= "x")
+            else if (dv.CurrentCell.ColumnIndex.ToString() == "5" && dv.CurrentRow.Cells[5].Value.ToString()!= "X")
             {
                 // The message (in Arabic) tells the user they may not delete this row.
                 MessageBox.Show("الصف الاول غير مسموح لك الحذف", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2558,11 +2555,14 @@ namespace ObveVel
                 // are deleted.
                 string type = open >= 0 ? comboBox2.Text.Remove(0, open).Replace("(", "").Replace(")", "") : "";
                 // All Toothplan triggers are turned off for this delete and turned back on
-                // afterwards in the same batch. If the DELETE fails partway through, the ENABLE
-                // line is not reached and the triggers stay off.
-                string sql = $@"ALTER TABLE Toothplan DISABLE TRIGGER ALL
+                // afterwards, in one transaction: other sessions wait for it, and if the batch
+                // fails partway through, XACT_ABORT rolls it back with the triggers on.
+                string sql = $@"SET XACT_ABORT ON
+                BEGIN TRAN
+                ALTER TABLE Toothplan DISABLE TRIGGER ALL
                 DELETE FROM Toothplan WHERE date ='{date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)}' AND patientid ={id} and tname=@tname
-                ALTER TABLE Toothplan ENABLE TRIGGER ALL";
+                ALTER TABLE Toothplan ENABLE TRIGGER ALL
+                COMMIT TRAN";
 
                 SqlCommand cmd = new SqlCommand(sql, DB.con);
                 cmd.Parameters.AddWithValue("@tname", type);

@@ -1445,10 +1445,11 @@ namespace ObveVel
         }
         /// <summary>
         /// Writes the static co into patient.MR for the static id. An SqlException is shown to the
-        /// user and not rethrown, so callers carry on as if the write worked.
+        /// user and not rethrown; the result then is false, so callers keep the screen as it was.
         /// </summary>
-        private void Change()
+        private bool Change()
         {
+            bool done = false;
             SqlCommand com = new SqlCommand();
             com.CommandText = "update patient set MR=@a WHERE id=@b";
             com.Parameters.Add(new SqlParameter("@b", id));
@@ -1460,12 +1461,14 @@ namespace ObveVel
             try
             {
                 com.ExecuteNonQuery();
+                done = true;
             }
             catch (SqlException er)
             {
                 MessageBox.Show(er.Message);
             }
             conn.Close();
+            return done;
         }
 
         private void hhhhhhhhToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1495,7 +1498,7 @@ namespace ObveVel
         private void تغييرالىالاساسيToolStripMenuItem_Click(object sender, EventArgs e)
         {
             co = mr;
-            Change();
+            if (!Change()) return;
             // After this, omr equals mr, so comboBox2 cannot step forward again until mr moves.
             omr = mr;
             PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + omr + "-" + pations.pationid);
@@ -1526,7 +1529,7 @@ namespace ObveVel
                 MessageBox.Show(er.Message);
             }
             conn.Close();
-            Change();
+            if (!Change()) return;
             omr = mr;
             PicsArray = files(@"C:\ObveVel\\tablets\" + pations.id + "\\" + omr + "-" + pations.pationid);
             comboBox1.Text = "حاليه";

@@ -378,6 +378,58 @@ namespace ObveVel.Tests
         }
 
         [Fact]
+        public void PlanGridDeleteCellRemovesOnlyThatVisitorsPlan()
+        {
+            int id = Visitor("سامر");
+            int other = Visitor("ليلى");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Query("insert into Toothplan (date, patientid, tname) values (@p0, @p1, @p2)", today, id, "زراعة");
+            Query("insert into Toothplan (date, patientid, tname) values (@p0, @p1, @p2)", today, other, "زراعة");
+
+            Plans(plan =>
+            {
+                Pick(plan, "comboBox1", 0);
+                DataGridView grid = Ui.Get<DataGridView>(plan, "dv");
+                Rectangle cell = grid.GetCellDisplayRectangle(5, 0, false);
+                Run(() => Ui.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0)));
+            });
+            Assert.Empty(messages);
+            Assert.Equal(new object[] { other }, Query("select patientid from Toothplan").Rows.Cast<System.Data.DataRow>().Select(r => (object)Convert.ToInt32(r[0])));
+        }
+
+        [Fact]
+        public void SaveAsKeepsEveryToothWhenACopyCannotBeReadBack()
+        {
+            int id = Visitor("سامر");
+            // A palette picture: its copy is written, but img2str cannot draw on it.
+            using (Bitmap palette = new Bitmap(40, 50, PixelFormat.Format8bppIndexed))
+            {
+                palette.Save("palette.png", ImageFormat.Png);
+            }
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Query("insert into Toothplan (date, patientid, tname, week3) values (@p0, @p1, @p2, @p3)", today, id, "زراعة", "palette.png");
+
+            Plans(plan =>
+            {
+                Pick(plan, "comboBox1", 0);
+                Pick(plan, "comboBox2", 0);
+                PictureBox tooth = Ui.Get<PictureBox>(plan, "p3");
+                for (int wait = 0; wait < 100 && tooth.Image?.Width != 40; wait++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Ui.Get<TextBox>(plan, "textBox1").Text = "خطة";
+                Open<save>(() => Ui.Click(plan, "buttonX3"), dialog =>
+                {
+                    dialog.comboBox1.SelectedIndex = 1;
+                    Ui.Click(dialog, "buttonX1");
+                });
+            });
+            Assert.Equal("palette.png", Scalar("select week3 from Toothplan where patientid = @p0 and tname = @p1", id, "جراحة"));
+        }
+
+        [Fact]
         public void SearchListsTheVisitorsWhoseNameStartsWithTheTextAndPicksOne()
         {
             Visitor("Ali Hassan");
