@@ -356,14 +356,21 @@ namespace ObveVel.Tests
             });
         }
 
-        [Fact]
-        public void PlanDeleteRemovesOnlyThatVisitorsPlan()
+        /// <summary>سامر and ليلى each have a plan of today named زراعة; returns ليلى's id.</summary>
+        private static int TwoVisitorsWithTheSamePlan()
         {
             int id = Visitor("سامر");
             int other = Visitor("ليلى");
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             Query("insert into Toothplan (date, patientid, tname) values (@p0, @p1, @p2)", today, id, "زراعة");
             Query("insert into Toothplan (date, patientid, tname) values (@p0, @p1, @p2)", today, other, "زراعة");
+            return other;
+        }
+
+        [Fact]
+        public void PlanDeleteRemovesOnlyThatVisitorsPlan()
+        {
+            int other = TwoVisitorsWithTheSamePlan();
 
             Plans(plan =>
             {
@@ -380,11 +387,7 @@ namespace ObveVel.Tests
         [Fact]
         public void PlanGridDeleteCellRemovesOnlyThatVisitorsPlan()
         {
-            int id = Visitor("سامر");
-            int other = Visitor("ليلى");
-            string today = DateTime.Today.ToString("yyyy-MM-dd");
-            Query("insert into Toothplan (date, patientid, tname) values (@p0, @p1, @p2)", today, id, "زراعة");
-            Query("insert into Toothplan (date, patientid, tname) values (@p0, @p1, @p2)", today, other, "زراعة");
+            int other = TwoVisitorsWithTheSamePlan();
 
             Plans(plan =>
             {
