@@ -56,13 +56,22 @@ namespace ObveVel
                 q = @"Begin tran
 create table  العملات(id int primary key IDENTITY(1,1) NOT NULL ,النوع nvarchar(50),النسبة float null,
 tarms nvarchar(50) null,ttime time null, tarekh date null ,useracc nvarchar(50) null,
-co_id int null ,mtag_id int null,user_id int null)
+co_id int null ,mtag_id int null,user_id int null,المتغيرات nvarchar(200) null default N'')
 create table  دليل_النسبة (id int primary key IDENTITY(1,1) NOT NULL ,النوع nvarchar(50),النسبة float null,
 user_id nvarchar(50) null , tarkh date null  ) 
 
 commit tran";
                 SqlCommand cmd = new SqlCommand(q, AppHelpers.Connection);
-                cmd.ExecuteNonQuery();
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                catch
+                {
+                    AppHelpers.Connection.Close();
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 AppHelpers.Connection.Close();
                 MessageBox.Show(" تم اضافة الجداول التعديلية بنجاح");
                 fill();
@@ -125,8 +134,10 @@ commit tran";
                 sda.SelectCommand.Parameters.AddWithValue("@type", dv.CurrentRow.Cells[0].Value.ToString());
                 DataSet ds = new DataSet { Locale = System.Globalization.CultureInfo.InvariantCulture };
                 try { sda.Fill(ds); }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
+                    return;
                 }
                 textBoxX1.Text = ds.Tables[0].Rows[0].ItemArray[0].ToString();
                 dv.CurrentRow.Cells[1].Value = textBoxX1.Text;

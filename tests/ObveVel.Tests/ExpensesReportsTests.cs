@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -161,6 +164,106 @@ namespace ObveVel.Tests
             Assert.All(guide.Rows.Cast<DataRow>(), r => Assert.Equal(DateTime.Today, r[2]));
         }
 
+        /// <summary>
+        /// Opens العملات from the menu, answering the message boxes of its Load, and drives the
+        /// screen once its Load has ended (Mono shows a form, and so hands it over, before Load runs).
+        /// A fault of the screen is rethrown here. Returns the texts of the message boxes.
+        /// </summary>
+        private static List<string> OpenCurrencies(Action<frm_Currencies> drive)
+        {
+            ExceptionDispatchInfo fault = null;
+            ThreadExceptionEventHandler onFault = (s, e) => fault = fault ?? ExceptionDispatchInfo.Capture(e.Exception);
+            Form1 main = new Form1();
+            main.Show();
+            Application.ThreadException += onFault;
+            try
+            {
+                List<string> messages = Ui.Run(() => Ui.Get<ToolStripMenuItem>(main, "العملاتToolStripMenuItem").PerformClick(), f =>
+                {
+                    if (!(f is frm_Currencies screen))
+                        return;
+                    var loaded = typeof(Form).GetField("is_loaded", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    System.Windows.Forms.Timer wait = new System.Windows.Forms.Timer { Interval = 50 };
+                    wait.Tick += (s, e) =>
+                    {
+                        if (!screen.IsDisposed && loaded != null && !(bool)loaded.GetValue(screen))
+                            return;
+                        wait.Dispose();
+                        try
+                        {
+                            drive(screen);
+                        }
+                        catch (Exception ex)
+                        {
+                            fault = fault ?? ExceptionDispatchInfo.Capture(ex);
+                        }
+                        if (!screen.IsDisposed && screen.Visible)
+                            screen.Close();
+                    };
+                    wait.Start();
+                });
+                fault?.Throw();
+                return messages;
+            }
+            finally
+            {
+                Application.ThreadException -= onFault;
+                main.Hide();
+            }
+        }
+
+        [Fact]
+        public void CurrencyTablesTheScreenCreatesLetARowOpenItsRateGuide()
+        {
+            Query("drop table العملات; drop table دليل_النسبة");
+            Assert.Equal(new[] { " تم اضافة الجداول التعديلية بنجاح" }, OpenCurrencies(f => Assert.Empty(Column(f, "dv", "Column1"))));
+            Query("insert into العملات (النوع, النسبة) values (@p0, 14000)", "دولار");
+
+            string title = null;
+            Screens.Open<frm_Currencies>("العملاتToolStripMenuItem", f =>
+            {
+                DataGridView dv = Ui.Get<DataGridView>(f, "dv");
+                dv.CurrentCell = dv[0, 0];
+                var click = new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                Screens.Within(() => Ui.Call(dv, "OnCellMouseClick", click), g => title = g.Text);
+            });
+            Assert.Equal("دليل النسبة: دولار", title);
+        }
+
+        [Fact]
+        public void CurrenciesSayTheServerCannotBeReachedInsteadOfFailing()
+        {
+            Query("insert into العملات (النوع, النسبة, المتغيرات) values (@p0, 14000, '')", "دولار");
+            string reachable = AppHelpers.Connection.ConnectionString;
+            string unreachable = "Data Source=127.0.0.1,1;Initial Catalog=SalesDB;user id=sa;password=x;Connect Timeout=3";
+            List<string> onRate = null;
+            try
+            {
+                Screens.Open<frm_Currencies>("العملاتToolStripMenuItem", f =>
+                {
+                    DataGridView dv = Ui.Get<DataGridView>(f, "dv");
+                    int row = Screens.Row(dv, "Column1", "دولار");
+                    AppHelpers.Connection.ConnectionString = unreachable;
+                    dv.CurrentCell = dv[1, row];
+                    var click = new DataGridViewCellMouseEventArgs(1, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
+                    onRate = Ui.Run(() => Ui.Call(dv, "OnCellMouseDoubleClick", click));
+                    Assert.Equal("14000", Convert.ToString(dv[1, row].Value));
+                });
+
+                int rows = -1;
+                List<string> onOpen = OpenCurrencies(f => rows = Ui.Get<DataGridView>(f, "dv").Rows.Count);
+                Assert.Equal(0, rows);
+                Assert.Single(onOpen);
+                Assert.Single(onRate);
+                Assert.DoesNotContain("تم اضافة", onOpen[0]);
+            }
+            finally
+            {
+                AppHelpers.Connection.Close();
+                AppHelpers.Connection.ConnectionString = reachable;
+            }
+        }
+
         [Fact]
         public void SalarySettlementWritesWhatIsPaidAndDueAndItsRecord()
         {
@@ -216,6 +319,7 @@ namespace ObveVel.Tests
                 Assert.Equal(new[] { "700", "700" }, new[] { "txt2", "wasel" }.Select(t => Screens.Text(f, t)));
                 Assert.Equal(900.ToString("N0"), Screens.Text(f, "baqy"));
                 Assert.Equal(800.ToString("N0"), Screens.Text(f, "safy"));
+                Assert.Equal(800.ToString("###,###"), Screens.Text(f, "mplg"));
 
                 Screens.DoubleClick(Ui.Get<DataGridView>(f, "dv"), 1);
             });
