@@ -14,11 +14,12 @@ namespace ObveVel
     /// </summary>
     public static class DBProcess
     {
-        public static DataSet GetData(string sql)
+        public static DataSet GetData(string sql, params SqlParameter[] parameters)
         {
             DataSet ds = new DataSet();
             using (SqlDataAdapter adapter = new SqlDataAdapter(sql, Program.ConSTR))
             {
+                adapter.SelectCommand.Parameters.AddRange(parameters);
                 adapter.Fill(ds);
             }
             return ds;

@@ -39,6 +39,8 @@ namespace ObveVel
 
         private void حذفToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dv.CurrentRow == null || dv.CurrentRow.IsNewRow)
+                return;
             if (MessageBox.Show("هل أنت متأكد من حذف الفاتورة؟", "حذف", MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
              Program.lc.SpCollection.Clear();

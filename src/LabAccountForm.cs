@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using ObveVel.Models;
 
@@ -40,7 +41,7 @@ namespace ObveVel
             else if (this.Name == "frm_lap_hsab")
                 ds = DBProcess.GetData("select  id,tm,a1,MediName(mplg),drName(dr),mplg  ,drName(tr) as tr ,tr,del from mklst where dt=convert(date,'" + FromDateText + "',102) and (Convert(time,'" + ToDateText + "',103)>tm and convert(time,'" + FromDateText + "',103)<tm) and drf=0  order by 2 ");
             else if (this.Name == "frm_lap_hsab_tr")
-                ds = DBProcess.GetData("select  id,tm,a1,MediName(mplg),drName(dr),mplg  ,drName(tr) as tr ,tr,del from mklst where dt=convert(date,'" + FromDateText + "',102) and (Convert(time,'" + ToDateText + "',103)>tm and convert(time,'" + FromDateText + "',103)<tm) and dr=" + dr.Text.Split('-')[0] + " and drf=0  order by 2 ");
+                ds = DBProcess.GetData("select  id,tm,a1,MediName(mplg),drName(dr),mplg  ,drName(tr) as tr ,tr,del from mklst where dt=convert(date,'" + FromDateText + "',102) and (Convert(time,'" + ToDateText + "',103)>tm and convert(time,'" + FromDateText + "',103)<tm) and dr=@dr and drf=0  order by 2 ", new SqlParameter("@dr", dr.Text.Split('-')[0]));
             if (ds.Tables.Count == 0)
                 return;
 

@@ -94,7 +94,7 @@ namespace ObveVel
 
         private void txt2_TextChanged(object sender, EventArgs e)
         {
-            mplg.Text = (Convert.ToInt32(txt1.Text) - Convert.ToInt32(txt2.Text)).ToString();
+            mplg.Text = (Convert.ToInt64(txt1.Text) - Convert.ToInt64(txt2.Text)).ToString();
         }
 
         protected override void Dispose(bool disposing)
