@@ -180,27 +180,8 @@ namespace ObveVel.Tests
             {
                 List<string> messages = Ui.Run(() => Ui.Get<ToolStripMenuItem>(main, "العملاتToolStripMenuItem").PerformClick(), f =>
                 {
-                    if (!(f is frm_Currencies screen))
-                        return;
-                    var loaded = typeof(Form).GetField("is_loaded", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    System.Windows.Forms.Timer wait = new System.Windows.Forms.Timer { Interval = 50 };
-                    wait.Tick += (s, e) =>
-                    {
-                        if (!screen.IsDisposed && loaded != null && !(bool)loaded.GetValue(screen))
-                            return;
-                        wait.Dispose();
-                        try
-                        {
-                            drive(screen);
-                        }
-                        catch (Exception ex)
-                        {
-                            fault = fault ?? ExceptionDispatchInfo.Capture(ex);
-                        }
-                        if (!screen.IsDisposed && screen.Visible)
-                            screen.Close();
-                    };
-                    wait.Start();
+                    if (f is frm_Currencies screen)
+                        Screens.WhenLoaded(screen, () => drive(screen), ex => fault = fault ?? ExceptionDispatchInfo.Capture(ex));
                 });
                 fault?.Throw();
                 return messages;

@@ -75,6 +75,36 @@ namespace ObveVel.Tests
             return messages;
         }
 
+        /// <summary>
+        /// Drives the screen once its Load has ended (Mono shows a form, and so hands it over, before
+        /// Load runs), then closes it. A failure of drive goes to failed.
+        /// </summary>
+        public static void WhenLoaded(Form screen, Action drive, Action<Exception> failed)
+        {
+            System.Reflection.FieldInfo loaded = typeof(Form).GetField("is_loaded", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Timer wait = new Timer { Interval = 50 };
+            wait.Tick += (s, e) =>
+            {
+                if (!screen.IsDisposed && loaded != null && !(bool)loaded.GetValue(screen))
+                    return;
+                wait.Dispose();
+                try
+                {
+                    drive();
+                }
+                catch (Exception ex)
+                {
+                    failed(ex);
+                }
+                finally
+                {
+                    if (!screen.IsDisposed && screen.Visible)
+                        screen.Close();
+                }
+            };
+            wait.Start();
+        }
+
         /// <summary>Runs the action, answering its message boxes.</summary>
         public static List<string> Answering(Action action, DialogResult answer)
         {

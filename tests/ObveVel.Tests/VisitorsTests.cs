@@ -132,36 +132,10 @@ namespace ObveVel.Tests
                 if (seen != null || form is exit || !(form is T screen))
                     return;
                 seen = screen;
-                Timer wait = new Timer { Interval = 50 };
-                wait.Tick += (s, e) =>
-                {
-                    if (!screen.IsDisposed && !Loaded(screen))
-                        return;
-                    wait.Dispose();
-                    try
-                    {
-                        drive(screen);
-                    }
-                    catch (Exception ex)
-                    {
-                        fault = ExceptionDispatchInfo.Capture(ex);
-                    }
-                    finally
-                    {
-                        if (!screen.IsDisposed && screen.Visible)
-                            screen.Close();
-                    }
-                };
-                wait.Start();
+                Screens.WhenLoaded(screen, () => drive(screen), ex => fault = ExceptionDispatchInfo.Capture(ex));
             });
             fault?.Throw();
             Assert.True(seen != null, typeof(T).Name + " did not open");
-        }
-
-        private static bool Loaded(Form form)
-        {
-            System.Reflection.FieldInfo loaded = typeof(Form).GetField("is_loaded", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            return loaded == null || (bool)loaded.GetValue(form);
         }
 
         private void Menu<T>(string item, Action<T> drive) where T : Form
