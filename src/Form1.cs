@@ -36,7 +36,7 @@ namespace ObveVel
         private ToolStripMenuItem data2;
         private ToolStripMenuItem المرضىToolStripMenuItem;
         private ToolStripMenuItem newToolStripMenuItem;
-        private ToolStripMenuItem ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem;
+        private ToolStripMenuItem عرضوتعديلالزائرToolStripMenuItem;
         private ToolStripMenuItem الحساباتToolStripMenuItem;
         private ToolStripMenuItem حسابات_فترةToolStripMenuItem;
         private ToolStripMenuItem المشترياتToolStripMenuItem;
@@ -160,7 +160,7 @@ namespace ObveVel
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.ملفStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.عرضوتعديلالزائرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.البياناتToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.data1 = new System.Windows.Forms.ToolStripMenuItem();
             this.data2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -265,7 +265,7 @@ namespace ObveVel
             // 
             this.ملفStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.newToolStripMenuItem,
-            this.ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem});
+            this.عرضوتعديلالزائرToolStripMenuItem});
             this.ملفStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("ملفStripMenuItem.Image")));
             this.ملفStripMenuItem.Name = "ملفStripMenuItem";
             this.ملفStripMenuItem.Size = new System.Drawing.Size(83, 36);
@@ -279,15 +279,15 @@ namespace ObveVel
             this.newToolStripMenuItem.Name = "newToolStripMenuItem";
             this.newToolStripMenuItem.Size = new System.Drawing.Size(350, 32);
             this.newToolStripMenuItem.Text = "<< الجديده >>";
-            this.newToolStripMenuItem.Click += new System.EventHandler(this.ÇÖÇÝÉÊæÇáÝÌÏíÏÉToolStripMenuItem_Click);
+            this.newToolStripMenuItem.Click += new System.EventHandler(this.newToolStripMenuItem_Click);
             // 
-            // ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem
+            // عرضوتعديلالزائرToolStripMenuItem
             // 
-            this.ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem.Image")));
-            this.ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem.Name = "ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem";
-            this.ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem.Size = new System.Drawing.Size(350, 32);
-            this.ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem.Text = "عرض وتعديل الزائر";
-            this.ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem.Click += new System.EventHandler(this.ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem_Click);
+            this.عرضوتعديلالزائرToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("عرضوتعديلالزائرToolStripMenuItem.Image")));
+            this.عرضوتعديلالزائرToolStripMenuItem.Name = "عرضوتعديلالزائرToolStripMenuItem";
+            this.عرضوتعديلالزائرToolStripMenuItem.Size = new System.Drawing.Size(350, 32);
+            this.عرضوتعديلالزائرToolStripMenuItem.Text = "عرض وتعديل الزائر";
+            this.عرضوتعديلالزائرToolStripMenuItem.Click += new System.EventHandler(this.عرضوتعديلالزائرToolStripMenuItem_Click);
             // 
             // البياناتToolStripMenuItem
             // 
@@ -395,7 +395,7 @@ namespace ObveVel
             this.كشفحسابمريضToolStripMenuItem.Name = "كشفحسابمريضToolStripMenuItem";
             this.كشفحسابمريضToolStripMenuItem.Size = new System.Drawing.Size(304, 32);
             this.كشفحسابمريضToolStripMenuItem.Text = "كشف حساب مريض";
-            this.كشفحسابمريضToolStripMenuItem.Click += new System.EventHandler(this.ßÔÝÍÓÇÈÚãíáToolStripMenuItem_Click);
+            this.كشفحسابمريضToolStripMenuItem.Click += new System.EventHandler(this.كشفحسابمريضToolStripMenuItem_Click);
             // 
             // حركةالخزنةToolStripMenuItem
             // 
@@ -661,7 +661,7 @@ namespace ObveVel
             this.خروجToolStripMenuItem1.Name = "خروجToolStripMenuItem1";
             this.خروجToolStripMenuItem1.Size = new System.Drawing.Size(89, 36);
             this.خروجToolStripMenuItem1.Text = "خروج";
-            this.خروجToolStripMenuItem1.Click += new System.EventHandler(this.ÎÑæÌToolStripMenuItem1_Click);
+            this.خروجToolStripMenuItem1.Click += new System.EventHandler(this.خروجToolStripMenuItem1_Click);
             // 
             // statusStrip1
             // 
@@ -843,7 +843,7 @@ namespace ObveVel
             }
         }
 
-        private void ÎÑæÌToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void خروجToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -1061,14 +1061,14 @@ namespace ObveVel
         }
 
 
-        private void ÚÑÖæÊÚÏíáÇáÊæÇáÝToolStripMenuItem_Click(object sender, EventArgs e)
+        private void عرضوتعديلالزائرToolStripMenuItem_Click(object sender, EventArgs e)
         {
             prwe_edit f = new prwe_edit();
             f.ShowDialog();
 
         }
 
-        private void ßÔÝÍÓÇÈÚãíáToolStripMenuItem_Click(object sender, EventArgs e)
+        private void كشفحسابمريضToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ReportFilterForm f = new ReportFilterForm();
             if (f.ShowDialog() == DialogResult.OK)
@@ -1250,7 +1250,7 @@ namespace ObveVel
         /// <summary>
         /// The visitors list, starting on its new row.
         /// </summary>
-        private void ÇÖÇÝÉÊæÇáÝÌÏíÏÉToolStripMenuItem_Click(object sender, EventArgs e)
+        private void newToolStripMenuItem_Click(object sender, EventArgs e)
         {
             prwe_edit f = new prwe_edit();
             f.StartOnNewRow = true;
