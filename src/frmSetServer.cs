@@ -79,9 +79,9 @@ namespace ObveVel
                 else
                 {
                     String[] _info;
-                    string ssss = Properties.Settings.Default["ConnectionStringLives"].ToString();
+                    string _encString = Properties.Settings.Default["ConnectionStringLives"].ToString();
 
-                    string _decString = EncryptDecrypt.Decrypt(ssss, "password");
+                    string _decString = EncryptDecrypt.Decrypt(_encString, "password");
                     _info = (_decString).Split('@');
                     if (_info.Length < 5) { MessageBox.Show("Record invalid"); return; }
                     txtServer.Text = _info[2];
