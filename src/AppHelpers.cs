@@ -220,9 +220,7 @@ namespace ObveVel
             {
                 if (number % 10 == 0)
                     return multiOfTenToArr[number / 10];
-                string w1 = Arr[number % 10];
-                string w = w1 + " و" + multiOfTenToArr[number / 10];
-                return (w);
+                return Arr[number % 10] + " و" + multiOfTenToArr[number / 10];
             }
 
             // A round amount ends at its unit: 100 is "مئة", not "مئة وصفر".
