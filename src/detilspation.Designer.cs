@@ -45,7 +45,7 @@ namespace ObveVel
         private System.Windows.Forms.ListBox listBox1;
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem hhhhhhhhToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مسحToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem تغييرالىالاساسيToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem تراجعToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
@@ -117,7 +117,7 @@ namespace ObveVel
             this.listBox1 = new System.Windows.Forms.ListBox();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.hhhhhhhhToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مسحToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.تغييرالىالاساسيToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.تراجعToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -137,11 +137,11 @@ namespace ObveVel
             //
             // contextMenuStrip1: the menu of every tooth
             //
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.hhhhhhhhToolStripMenuItem, this.تراجعToolStripMenuItem, this.تغييرالىالاساسيToolStripMenuItem, this.editToolStripMenuItem });
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.مسحToolStripMenuItem, this.تراجعToolStripMenuItem, this.تغييرالىالاساسيToolStripMenuItem, this.editToolStripMenuItem });
             this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.hhhhhhhhToolStripMenuItem.Name = "hhhhhhhhToolStripMenuItem";
-            this.hhhhhhhhToolStripMenuItem.Text = "مسح";
-            this.hhhhhhhhToolStripMenuItem.Click += new System.EventHandler(this.hhhhhhhhToolStripMenuItem_Click);
+            this.مسحToolStripMenuItem.Name = "مسحToolStripMenuItem";
+            this.مسحToolStripMenuItem.Text = "مسح";
+            this.مسحToolStripMenuItem.Click += new System.EventHandler(this.مسحToolStripMenuItem_Click);
             this.تراجعToolStripMenuItem.Name = "تراجعToolStripMenuItem";
             this.تراجعToolStripMenuItem.Text = "تراجع";
             this.تراجعToolStripMenuItem.Click += new System.EventHandler(this.تراجعToolStripMenuItem_Click);

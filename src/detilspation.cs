@@ -20,7 +20,7 @@ namespace ObveVel
         /// </summary>
         int omr;
         /// <summary>
-        /// Single-slot undo buffer. "hhhhhhhh" stores the image path a tooth had before it was
+        /// Single-slot undo buffer. "مسح" stores the image path a tooth had before it was
         /// cleared, and "تراجع" writes it back to whichever tooth was right-clicked. It holds one
         /// value for the whole chart, so clearing a second tooth overwrites the first tooth's saved
         /// path, and undo can put one tooth's image onto another.
@@ -1634,11 +1634,11 @@ namespace ObveVel
         /// Context-menu action that clears the right-clicked tooth. It first keeps its path in x so
         /// "تراجع" can bring it back. It only works when the menu was opened on a PictureBox.
         /// </summary>
-        private void hhhhhhhhToolStripMenuItem_Click(object sender, EventArgs e)
+        private void مسحToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // SourceControl is the control the context menu was opened on. The cast gives null
             // when it was opened elsewhere, and the method then does nothing.
-            PictureBox p = (hhhhhhhhToolStripMenuItem.Owner as ContextMenuStrip)?.SourceControl as PictureBox;
+            PictureBox p = (مسحToolStripMenuItem.Owner as ContextMenuStrip)?.SourceControl as PictureBox;
             if (p == null)
                 return;
             // The switch goes by control name, so renaming a PictureBox in the designer silently
