@@ -187,18 +187,18 @@ namespace ObveVel
                 // Removes the first two characters of datepdf, for example a drive prefix such as
                 // "C:". Remove(0, 2) throws if the value is shorter than two characters, including
                 // when it is DBNull, which turns into an empty string.
-                string sss = dt.Rows[0][0].ToString().Remove(0, 2);
+                string folder = dt.Rows[0][0].ToString().Remove(0, 2);
                 // The existence check runs on the trimmed path, which is resolved against the
                 // current directory. The final ImageLocation instead starts with path2, so both
                 // only point to the same place when the current directory is on the same drive
                 // root.
-                bool ss = Directory.Exists(sss);
+                bool ss = Directory.Exists(folder);
                 if (ss)
                 {
                     // The result is the folder, then the Act row id, then "tooth<x>.png", joined
                     // with no separator. For example "/User" + "\p\5\" + 42 + "tooth3" + ".png"
                     // gives "/User\p\5\42tooth3.png".
-                    p.ImageLocation = path2 + sss + dt.Rows[0][1] + "tooth" + x.ToString() + ".png";
+                    p.ImageLocation = path2 + folder + dt.Rows[0][1] + "tooth" + x.ToString() + ".png";
                 }
             }
         }
