@@ -192,8 +192,7 @@ namespace ObveVel
                 // current directory. The final ImageLocation instead starts with path2, so both
                 // only point to the same place when the current directory is on the same drive
                 // root.
-                bool ss = Directory.Exists(folder);
-                if (ss)
+                if (Directory.Exists(folder))
                 {
                     // The result is the folder, then the Act row id, then "tooth<x>.png", joined
                     // with no separator. For example "/User" + "\p\5\" + 42 + "tooth3" + ".png"
