@@ -340,14 +340,14 @@ namespace ObveVel
         }
         /// <summary>
         /// For every id, rewrites Phone as "-" plus that row's own Phone and sets Status '3'.
-        /// fgh holds only the row count of the last update.
+        /// updated holds only the row count of the last update.
         /// </summary>
         private void listBox3_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
                 try
                 {
-                    int fgh = 0;
+                    int updated = 0;
 
                     SqlCommand cmd;
                     if (newconnection.sqlconn.State == ConnectionState.Closed)
@@ -358,7 +358,7 @@ namespace ObveVel
                         cmd = new SqlCommand("update MobileMesages set [Phone] = @phone,[Status]='3' where MsgID = @id", newconnection.sqlconn);
                         cmd.Parameters.AddWithValue("@phone", "-" + wait.ObveVelDataSet.MobileMesages.Select("MsgID = " + wait.currentPhoneID[i])[0]["Phone"]);
                         cmd.Parameters.AddWithValue("@id", wait.currentPhoneID[i]);
-                        fgh = cmd.ExecuteNonQuery();
+                        updated = cmd.ExecuteNonQuery();
                     }
                     if (newconnection.sqlconn.State == ConnectionState.Open)
                         newconnection.sqlconn.Close();
