@@ -159,7 +159,7 @@ namespace ObveVel
             }
         }
 
-        private void txt2_TextAlignChanged(object sender, EventArgs e)
+        private void txt2_TextChanged_1(object sender, EventArgs e)
         {
             double r = txt1.Text.ParseToDouble() - txt2.Text.ParseToDouble();
             mplg.Text = r.ToString();
@@ -309,7 +309,7 @@ namespace ObveVel
             this.txt1.TextChanged += new System.EventHandler(this.txt1_TextChanged);
             this.txt2.Name = "txt2";
             this.txt2.TextChanged += new System.EventHandler(this.txt2_TextChanged);
-            this.txt2.TextChanged += new System.EventHandler(this.txt2_TextAlignChanged);
+            this.txt2.TextChanged += new System.EventHandler(this.txt2_TextChanged_1);
             this.a1.Name = "a1";
             this.a2.Name = "a2";
             this.labelX3.Name = "labelX3";
