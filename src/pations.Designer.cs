@@ -76,7 +76,7 @@ namespace ObveVel
             this.comboBox3 = new System.Windows.Forms.ComboBox();
             this.comboBox4 = new System.Windows.Forms.ComboBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.hhhhhhhhToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حفظالاصدارToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dv = new System.Windows.Forms.DataGridView();
             this.ColumnName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -214,11 +214,11 @@ namespace ObveVel
             //
             // menuStrip1
             //
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.hhhhhhhhToolStripMenuItem, this.editToolStripMenuItem });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.حفظالاصدارToolStripMenuItem, this.editToolStripMenuItem });
             this.menuStrip1.Name = "menuStrip1";
-            this.hhhhhhhhToolStripMenuItem.Name = "hhhhhhhhToolStripMenuItem";
-            this.hhhhhhhhToolStripMenuItem.Text = "حفظ الاصدار";
-            this.hhhhhhhhToolStripMenuItem.Click += new System.EventHandler(this.hhhhhhhhToolStripMenuItem_Click);
+            this.حفظالاصدارToolStripMenuItem.Name = "حفظالاصدارToolStripMenuItem";
+            this.حفظالاصدارToolStripMenuItem.Text = "حفظ الاصدار";
+            this.حفظالاصدارToolStripMenuItem.Click += new System.EventHandler(this.حفظالاصدارToolStripMenuItem_Click);
             this.editToolStripMenuItem.Name = "editToolStripMenuItem";
             this.editToolStripMenuItem.Text = "تعديل";
             this.editToolStripMenuItem.Click += new System.EventHandler(this.editToolStripMenuItem_Click);

@@ -231,7 +231,7 @@ namespace ObveVel
         private DevComponents.DotNetBar.ButtonX buttonX4;
         private ComboBox comboBox1;
         private ComboBox comboBox2;
-        private ToolStripMenuItem hhhhhhhhToolStripMenuItem;
+        private ToolStripMenuItem حفظالاصدارToolStripMenuItem;
         private ToolStripMenuItem editToolStripMenuItem;
         private Label label15;
         private Label label13;
@@ -1471,7 +1471,7 @@ namespace ObveVel
             return done;
         }
 
-        private void hhhhhhhhToolStripMenuItem_Click(object sender, EventArgs e)
+        private void حفظالاصدارToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SqlCommand com = new SqlCommand();
             com.CommandText = "update patient set MR=@a WHERE id=@b";
