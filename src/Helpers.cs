@@ -5,13 +5,6 @@ namespace ObveVel
     /// <summary>Number parsing of texts typed with thousands separators.</summary>
     public static class StringExtensions
     {
-        public static int ParseToInt(this string text)
-        {
-            int value;
-            int.TryParse(text.Replace(",", ""), NumberStyles.Any, CultureInfo.InvariantCulture, out value);
-            return value;
-        }
-
         public static double ParseToDouble(this string text)
         {
             double value;

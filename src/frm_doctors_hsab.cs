@@ -62,7 +62,7 @@ namespace ObveVel
             strSelectQ = "";
             double rt = 0;
             double wasel2 = 0;
-            for (int i = 0; i < dv.Rows.Count.ToString().ParseToInt(); i++)
+            for (int i = 0; i < dv.Rows.Count; i++)
             {
 
 
