@@ -17,7 +17,7 @@ namespace ObveVel
         public static string data = p.Settings.Default.data;
         public static string pass = p.Settings.Default.pass;
 
-        public static decimal Amount = 0;
+        public static decimal SelectedId = 0;
         public static string SecondaryId;
         public static SqlConnection Connection = new SqlConnection { ConnectionString = "Data Source=" + server + ";Initial Catalog=" + data + ";" + "persist security info=True;user id=sa;password=" + pass + ";" };
         internal static int DefaultDataView = 0;

@@ -129,7 +129,7 @@ namespace ObveVel
 
         private void dv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            AppHelpers.Amount = Convert.ToDecimal(dv.CurrentRow.Cells[0].Value.ToString());
+            AppHelpers.SelectedId = Convert.ToDecimal(dv.CurrentRow.Cells[0].Value.ToString());
             DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }

@@ -83,7 +83,7 @@ namespace ObveVel
         {
             try
             {
-                AppHelpers.Amount = Convert.ToDecimal(dv.CurrentRow.Cells[0].Value);
+                AppHelpers.SelectedId = Convert.ToDecimal(dv.CurrentRow.Cells[0].Value);
                 esthlak_edit f = new esthlak_edit();
                 f.ShowDialog();
                 fill();
@@ -136,7 +136,7 @@ namespace ObveVel
 
         private void dv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            AppHelpers.Amount = Convert.ToDecimal(dv.CurrentRow.Cells[0].Value);
+            AppHelpers.SelectedId = Convert.ToDecimal(dv.CurrentRow.Cells[0].Value);
             oldad = Convert.ToDouble(dv.CurrentRow.Cells[1].Value);
         }
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ObveVel
 {
     /// <summary>
-    /// Edits the daily consumption row whose id is AppHelpers.Amount, as the list shows it (with
+    /// Edits the daily consumption row whose id is AppHelpers.SelectedId, as the list shows it (with
     /// what was typed into the list's cells), and writes it to table estlak.
     /// </summary>
     public partial class esthlak_edit : Form
@@ -18,7 +18,7 @@ namespace ObveVel
 
         private void esthlak_edit_Load(object sender, EventArgs e)
         {
-            int i = after_order.bs.Find("id", Convert.ToInt32(AppHelpers.Amount));
+            int i = after_order.bs.Find("id", Convert.ToInt32(AppHelpers.SelectedId));
             if (i < 0)
             {
                 Close();
@@ -53,7 +53,7 @@ namespace ObveVel
                 cmd.Parameters.AddWithValue("@mplg", m);
                 cmd.Parameters.AddWithValue("@dst", dst.Text);
                 cmd.Parameters.AddWithValue("@tarikh", tarikh.Value.Date);
-                cmd.Parameters.AddWithValue("@id", Convert.ToInt32(AppHelpers.Amount));
+                cmd.Parameters.AddWithValue("@id", Convert.ToInt32(AppHelpers.SelectedId));
                 con.Open();
                 cmd.ExecuteNonQuery();
             }

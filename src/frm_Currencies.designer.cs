@@ -86,7 +86,7 @@ commit tran";
                 sda.SelectCommand.Parameters.AddWithValue("@type", dv.CurrentRow.Cells[0].Value.ToString());
                 DataSet ds = new DataSet();
                 sda.Fill(ds);
-                AppHelpers.Amount = Convert.ToDecimal(ds.Tables[0].Rows[0].ItemArray[0].ToString());
+                AppHelpers.SelectedId = Convert.ToDecimal(ds.Tables[0].Rows[0].ItemArray[0].ToString());
                 frm_Currencies_dalel f = new frm_Currencies_dalel();
                 f.ShowDialog();
             }

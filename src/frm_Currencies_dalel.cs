@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ObveVel
 {
     /// <summary>
-    /// The rate guide (دليل_النسبة) of the currency whose id is AppHelpers.Amount: its rates by
+    /// The rate guide (دليل_النسبة) of the currency whose id is AppHelpers.SelectedId: its rates by
     /// date, newest first.
     /// </summary>
     public partial class frm_Currencies_dalel : Form
@@ -21,14 +21,14 @@ namespace ObveVel
             DataTable t = new DataTable();
             using (SqlDataAdapter da = new SqlDataAdapter("select d.tarkh, d.النسبة, d.user_id from دليل_النسبة d inner join العملات c on c.النوع = d.النوع where c.id = @id order by d.tarkh desc, d.id desc", Program.ConSTR))
             {
-                da.SelectCommand.Parameters.AddWithValue("@id", Convert.ToInt32(AppHelpers.Amount));
+                da.SelectCommand.Parameters.AddWithValue("@id", Convert.ToInt32(AppHelpers.SelectedId));
                 da.Fill(t);
             }
             dv.DataSource = t;
             using (SqlConnection con = new SqlConnection(Program.ConSTR))
             using (SqlCommand cmd = new SqlCommand("select النوع from العملات where id = @id", con))
             {
-                cmd.Parameters.AddWithValue("@id", Convert.ToInt32(AppHelpers.Amount));
+                cmd.Parameters.AddWithValue("@id", Convert.ToInt32(AppHelpers.SelectedId));
                 con.Open();
                 Text = "دليل النسبة: " + cmd.ExecuteScalar();
             }

@@ -306,7 +306,7 @@ namespace ObveVel.Tests
             });
 
             Assert.Equal(DialogResult.OK, statement.DialogResult);
-            Assert.Equal(Convert.ToDecimal(Scalar("select id from ToothPayment where amount = 700")), AppHelpers.Amount);
+            Assert.Equal(Convert.ToDecimal(Scalar("select id from ToothPayment where amount = 700")), AppHelpers.SelectedId);
         }
     }
 }
