@@ -78,7 +78,7 @@ namespace ObveVel
             // Example: "09:30:00" parses to a 9:30 TimeSpan, prints back as "09:30:00" and becomes
             // today's date at 9:30. The value from _h is replaced by deftime further down.
             h.Value = DateTime.Parse(TimeSpan.Parse(Program.viewget("_h")).ToString());
-            time = Program.viewget("_ampm").ToString();
+            time = Program.viewget("_ampm");
             steps = Program.viewget("_type");
             sen.Text = Program.viewget("_dolla");
             ser.Text = sen.Text;
