@@ -475,9 +475,7 @@ namespace ObveVel
                     return;
                 String sValue = ReadExisting(1);
                 string mm = "";
-                // Only the listBox3 count is compared afterwards. t0 and t1 are captured but not
-                // read.
-                string t0 = listBox1.Items.Count.ToString(), t1 = listBox2.Items.Count.ToString(), t = listBox3.Items.Count.ToString();
+                string t = listBox3.Items.Count.ToString();
 
                 Array asciiValues = sValue.ToCharArray();
 
